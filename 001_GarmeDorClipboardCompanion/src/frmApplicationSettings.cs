@@ -7,8 +7,6 @@ using GarmeDor.PrimaryProjects;
 using GarmeDor.ClipboardCompanion.General;
 using GarmeDor.ClipboardCompanion.ObjectOperations;
 
-using GarmeDor.PrimaryWrapper.WinApi.WinUser;
-using GarmeDor.PrimaryWrapper;
 
 namespace GarmeDor.ClipboardCompanion
 {

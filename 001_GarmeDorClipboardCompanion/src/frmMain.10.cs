@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 
-using GarmeDor.ClipboardCompanion.Utils;
 using GarmeDor.ClipboardCompanion.ObjectOperations;
 using GarmeDor.ClipboardCompanion.ObjectWrapper;
 using GarmeDor.ClipboardCompanion.General;

@@ -10,7 +10,6 @@ using GarmeDor.PrimaryProjects;
 using GarmeDor.ClipboardCompanion.General;
 using GarmeDor.ClipboardCompanion.ObjectOperations;
 using GarmeDor.ClipboardCompanion.ObjectWrapper;
-using GarmeDor.ClipboardCompanion.Operations;
 using GarmeDor.ClipboardCompanion.UserControls;
 using System.Threading;
 using System.Runtime.InteropServices;

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using GarmeDor.PrimaryProjects;
-using GarmeDor.PrimaryProjects.Utils;
-using GarmeDor.PrimaryProjects.Controls;
 using GarmeDor.ClipboardCompanion.General;
 using GarmeDor.ClipboardCompanion.ObjectWrapper;
 using GarmeDor.ClipboardCompanion.ObjectOperations;

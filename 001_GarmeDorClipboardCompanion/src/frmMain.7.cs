@@ -5,13 +5,10 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using GarmeDor.ClipboardCompanion.General;
-using GarmeDor.ClipboardCompanion.Matcher;
 using GarmeDor.ClipboardCompanion.ObjectWrapper;
 using GarmeDor.ClipboardCompanion.ObjectOperations;
 using GarmeDor.ClipboardCompanion.UserControls;
 using GarmeDor.PrimaryProjects;
-using GarmeDor.PrimaryProjects.ApplicationWrapper;
-using GarmeDor.ClipboardCompanion.Objects;
 
 namespace GarmeDor.ClipboardCompanion
 {

@@ -10,10 +10,8 @@ using System.Windows.Forms;
 using System.Resources ;
 using System.Runtime.InteropServices ;
 
-using GarmeDor.ApplicationPrimaryWrapper ;
 using GarmeDor.PrimaryProjects ;
 using GarmeDor.ClipboardCompanion.ObjectOperations ;
-using GarmeDor.ClipboardCompanion.MessageWindows ;
 using GarmeDor.ClipboardCompanion.UserControls ;
 #endregion
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 
 using GarmeDor.ClipboardCompanion.General;
-using GarmeDor.ClipboardCompanion.Operations;
 
 
 namespace GarmeDor.ClipboardCompanion.ObjectWrapper
