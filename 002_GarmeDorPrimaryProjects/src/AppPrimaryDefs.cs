@@ -123,5 +123,13 @@ namespace GarmeDor.PrimaryProjects {
         public static int ERROR_LICENSE_KEY_NOT_ACCEPTED                                               = 1021;
         public static string ERROR_LICENSE_KEY_NOT_ACCEPTED_DETAILS                                    = "The license key was not accepted.";
         public static string ERROR_LICENSE_KEY_NOT_ACCEPTED_TEXT                                       = "License key not accepted!";
+
+        public static int ERROR_SHORTCUT_COULD_NOT_CREATE_SHORTCUT                                     = 1022;
+        public static string ERROR_SHORTCUT_COULD_NOT_CREATE_SHORTCUT_DETAILS                          = "The start up shortcut could not be created in the folder";
+        public static string ERROR_SHORTCUT_COULD_NOT_CREATE_SHORTCUT_TEXT                             = "Could not create the shortcut!";
+
+        public static int ERROR_COLOR_COULD_NOT_SELECT_COLOR                                           = 1023;
+        public static string ERROR_COLOR_COULD_NOT_SELECT_COLOR_DETAILS                                = "The colour could not be selected.";
+        public static string ERROR_COLOR_COULD_NOT_SELECT_COLOR_TEXT                                   = "Could not select the colour!";
     }
 }
