@@ -355,7 +355,7 @@ namespace GarmeDor.ClipboardCompanion
                         // The clip is merged into tmpDataObj before the clipboard is set, so the
                         // single SetDataObject call below carries both the clipboard contents and
                         // the clip.
-                        clipOps.AppendToClipboardState(clipboardInfo, objToAdd, (object)tmpDataObj);
+                        clipOps.AppendToClipboardState(clipboardInfo, objToAdd, tmpDataObj);
 
                         // When the Clipboard OPerations happens we have to do this once
                         if (objToAdd.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_BINARY)

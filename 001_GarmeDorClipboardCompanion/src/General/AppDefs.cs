@@ -260,6 +260,7 @@ namespace GarmeDor.ClipboardCompanion.General
 
       // GUI ELEMENTS
       public static int CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS = 150; // the maximum number of characters shown in tooltip for an element in Clipboard History(regular font)
+      public static int TRIAL_VERSION_MAX_TEXT_CHARS = 77; // the trial version keeps this many characters of a text clip
       /// <summary>
       /// Red marks items matched by a search. Clearing the search results puts items back to the
       /// normal colour below (see 2047).
@@ -883,6 +884,22 @@ namespace GarmeDor.ClipboardCompanion.General
       public static int ERROR_GUI_COULD_NOT_SAVE_CLIP_CONTENT                                      = 2109;
       public static string ERROR_GUI_COULD_NOT_SAVE_CLIP_CONTENT_DETAILS                           = "There was a problem trying to save clip content!";
       public static string ERROR_GUI_COULD_NOT_SAVE_CLIP_CONTENT_TEXT                              = "Could not save clip content!";
+
+      public static int ERROR_GUI_LISTENER_NAME_IS_EMPTY                                           = 2110;
+      public static string ERROR_GUI_LISTENER_NAME_IS_EMPTY_DETAILS                                = "The listener needs a name, so that it can be told apart in the list of listeners.";
+      public static string ERROR_GUI_LISTENER_NAME_IS_EMPTY_TEXT                                   = "Please enter a name for the listener!";
+
+      public static int ERROR_GUI_LISTENER_FOLDER_DOES_NOT_EXIST                                   = 2111;
+      public static string ERROR_GUI_LISTENER_FOLDER_DOES_NOT_EXIST_DETAILS                        = "The listener stores its clips in a folder that must exist.";
+      public static string ERROR_GUI_LISTENER_FOLDER_DOES_NOT_EXIST_TEXT                           = "Please choose an existing folder for the listener!";
+
+      public static int ERROR_GUI_LISTENER_PATTERN_IS_EMPTY                                        = 2112;
+      public static string ERROR_GUI_LISTENER_PATTERN_IS_EMPTY_DETAILS                             = "The listener names each file or folder it stores after this pattern.";
+      public static string ERROR_GUI_LISTENER_PATTERN_IS_EMPTY_TEXT                                = "Please enter a file or folder name pattern for the listener!";
+
+      public static int ERROR_GUI_COULD_NOT_INITIALIZE_ENTER_STRING_WINDOW                         = 2113;
+      public static string ERROR_GUI_COULD_NOT_INITIALIZE_ENTER_STRING_WINDOW_DETAILS              = "There was a problem trying to initialize the window for entering a text!";
+      public static string ERROR_GUI_COULD_NOT_INITIALIZE_ENTER_STRING_WINDOW_TEXT                 = "Could not initialize the window for entering a text!";
 
       #endregion
    

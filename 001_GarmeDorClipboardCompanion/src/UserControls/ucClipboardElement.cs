@@ -37,7 +37,7 @@ namespace GarmeDor.ClipboardCompanion.UserControls
             // Two tiles are equal only when their GUID text matches. The guid field stays unset
             // until RefreshProperties or the GUID setter assigns it.
             if (obj == null) return base.Equals(obj);
-            else if (guid.ToString().Equals(((ucClipboardElement) obj).GUID.ToString())) return true;
+            else if (obj is ucClipboardElement && guid.ToString().Equals(((ucClipboardElement) obj).GUID.ToString())) return true;
             else return false;
         }
 
