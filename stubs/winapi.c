@@ -42,9 +42,21 @@ static Window api_window;         /* receives the clipboard conversions */
 static intptr_t first_viewer;
 static int watcher_started;
 
+static XErrorHandler previous_error_handler;
+
+/* on this library's connections, a message for a window that is gone is dropped, as Windows
+   drops it, instead of ending the program; errors of other connections go to the handler before */
+static int ignore_x_error(Display *display, XErrorEvent *error)
+{
+    if (display == api_display || !previous_error_handler)
+        return 0;
+    return previous_error_handler(display, error);
+}
+
 static Display *open_api_display(void)
 {
     if (!api_display) {
+        previous_error_handler = XSetErrorHandler(ignore_x_error);
         api_display = XOpenDisplay(NULL);
         if (api_display) {
             api_window = XCreateSimpleWindow(api_display, DefaultRootWindow(api_display), 0, 0, 1, 1, 0, 0, 0);

@@ -106,8 +106,10 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
         }
 
         /// <summary>
-        /// The clipboard's data object, read on a thread of its own (AppClipboardThreadOperations);
-        /// a failed read is tried twice more.
+        /// The clipboard's data object, read by AppClipboardThreadOperations on the form's thread,
+        /// which also reads the clipboard for the current state: Mono's clipboard must not be read
+        /// from two threads at once. Waiting stops with SetStop, so the form, which waits for this
+        /// reader when it closes, is never waited on in turn. A failed read is tried twice more.
         /// </summary>
         private IDataObject GetDataObject()
         {
@@ -116,11 +118,11 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                 if (attempt > 0)
                     Thread.Sleep(_iTimeBetweenReads);
                 AppClipboardThreadOperations threadOps = new AppClipboardThreadOperations();
-                Thread reader = new Thread(new ThreadStart(threadOps.Run));
-                reader.IsBackground = true;
-                reader.SetApartmentState(ApartmentState.STA);
-                reader.Start();
-                if (!reader.Join(5000))
+                IAsyncResult reading = _frmMain.BeginInvoke(new MethodInvoker(threadOps.Run));
+                DateTime until = DateTime.Now.AddSeconds(5);
+                while (!reading.IsCompleted && !_bStop && DateTime.Now < until)
+                    Thread.Sleep(10);
+                if (!reading.IsCompleted)
                     continue;
                 if (threadOps.Error.ErrorNumber != 0)
                 {
