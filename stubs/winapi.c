@@ -9,15 +9,18 @@
  *    CloseClipboard, GetClipboardData ("HTML Format" is the clipboard's text/html wrapped in the
  *    CF_HTML header), GlobalLock, GlobalSize, GlobalUnlock.
  *  - low-level keyboard hook: SetWindowsHookExW (WH_KEYBOARD_LL), CallNextHookEx,
- *    UnhookWindowsHookEx, GetModuleHandleW; the keyboard is read with XQueryKeymap.
+ *    UnhookWindowsHookEx, GetModuleHandleW; the display's key presses come from its RECORD
+ *    extension.
  *  - active window: GetForegroundWindow, GetWindowTextW, GetWindowTextLengthW.
- * Mapped for Mono by the <dllmap> entries of the program's App.config.
+ * Built with gcc against libX11, libXfixes and libXtst; mapped for Mono by the <dllmap> entries of
+ * the program's App.config.
  */
 #include <X11/Xlib.h>
 #include <X11/Xatom.h>
 #include <X11/XKBlib.h>
 #include <X11/keysym.h>
 #include <X11/extensions/Xfixes.h>
+#include <X11/extensions/record.h>
 #include <pthread.h>
 #include <stdint.h>
 #include <stdio.h>
@@ -383,6 +386,10 @@ typedef struct {
 
 static hook_procedure keyboard_hook;
 static pthread_t keyboard_thread;
+static Display *record_control;     /* the RECORD context is made and stopped on this connection */
+static XRecordContext record_context;
+static int alt_down;
+static volatile int record_started;
 
 /* the Windows virtual-key code of an X key, 0 for keys it does not know */
 static uint32_t virtual_key(KeySym key)
@@ -418,55 +425,75 @@ static uint32_t virtual_key(KeySym key)
     return 0;
 }
 
-static void *poll_keyboard(void *unused)
+/* every key press and release of the display, as the RECORD extension reports it */
+static void record_key(XPointer display, XRecordInterceptData *data)
 {
-    char previous[32] = { 0 }, now[32];
-    int alt_down = 0;
-    (void)unused;
-    for (;;) {
-        hook_procedure hook;
-        int code;
-        pthread_mutex_lock(&api_lock);
-        hook = keyboard_hook;
-        if (hook)
-            XQueryKeymap(api_display, now);
-        pthread_mutex_unlock(&api_lock);
-        if (!hook)
-            return NULL;
-        for (code = 8; code < 256; code++) {
-            int down = (now[code / 8] >> (code % 8)) & 1;
-            if (down == ((previous[code / 8] >> (code % 8)) & 1))
-                continue;
-            pthread_mutex_lock(&api_lock);
-            KeySym key = XkbKeycodeToKeysym(api_display, code, 0, 0);
-            pthread_mutex_unlock(&api_lock);
-            KBDLLHOOKSTRUCT info = { virtual_key(key), (uint32_t)code, 0, (uint32_t)(clock() / (CLOCKS_PER_SEC / 1000)), 0 };
-            if (info.vkCode == 0xA4 || info.vkCode == 0xA5)
-                alt_down = down;
-            if (!info.vkCode)
-                continue;
+    if (data->category == XRecordStartOfData)
+        record_started = 1;
+    if (data->category == XRecordFromServer && keyboard_hook) {
+        int type = data->data[0] & 0x7F, down = type == KeyPress;
+        KBDLLHOOKSTRUCT info = { 0, data->data[1], 0, (uint32_t)data->server_time, 0 };
+        info.vkCode = virtual_key(XkbKeycodeToKeysym((Display *)display, data->data[1], 0, 0));
+        if (info.vkCode == 0xA4 || info.vkCode == 0xA5)
+            alt_down = down;
+        if (info.vkCode && (type == KeyPress || type == KeyRelease)) {
             info.flags = (down ? 0 : LLKHF_UP) | (alt_down ? LLKHF_ALTDOWN : 0);
-            hook(0, alt_down ? (down ? WM_SYSKEYDOWN : WM_SYSKEYUP) : (down ? WM_KEYDOWN : WM_KEYUP), (intptr_t)&info);
+            keyboard_hook(0, alt_down ? (down ? WM_SYSKEYDOWN : WM_SYSKEYUP) : (down ? WM_KEYDOWN : WM_KEYUP), (intptr_t)&info);
         }
-        memcpy(previous, now, sizeof(now));
-        usleep(10000);
     }
+    XRecordFreeData(data);
+}
+
+/* the data connection carries the recorded events only: keys are looked up on a connection of its own */
+static void *watch_keyboard(void *data_display)
+{
+    Display *lookup = XOpenDisplay(NULL);
+    if (lookup) {
+        XRecordEnableContext((Display *)data_display, record_context, record_key, (XPointer)lookup);
+        XCloseDisplay(lookup);
+    }
+    XCloseDisplay((Display *)data_display);
+    return NULL;
 }
 
 intptr_t SetWindowsHookExW(int type, hook_procedure procedure, intptr_t module, unsigned int thread)
 {
+    XRecordClientSpec clients = XRecordAllClients;
+    XRecordRange *range;
+    Display *data_display;
+    int major, minor;
     intptr_t handle = 0;
     (void)module;
     (void)thread;
     if (type != WH_KEYBOARD_LL || !procedure)
         return 0;
     pthread_mutex_lock(&api_lock);
-    if (!keyboard_hook && open_api_display()) {
-        keyboard_hook = procedure;
-        if (pthread_create(&keyboard_thread, NULL, poll_keyboard, NULL) == 0)
-            handle = (intptr_t)&keyboard_hook;
-        else
-            keyboard_hook = NULL;
+    if (!keyboard_hook) {
+        if (!record_control)
+            record_control = XOpenDisplay(NULL);
+        data_display = XOpenDisplay(NULL);
+        range = XRecordAllocRange();
+        if (record_control && data_display && range && XRecordQueryVersion(record_control, &major, &minor)) {
+            range->device_events.first = KeyPress;
+            range->device_events.last = KeyRelease;
+            record_context = XRecordCreateContext(record_control, 0, &clients, 1, &range, 1);
+            XSync(record_control, False);
+            keyboard_hook = procedure;
+            alt_down = 0;
+            record_started = 0;
+            if (record_context && pthread_create(&keyboard_thread, NULL, watch_keyboard, data_display) == 0) {
+                /* as on Windows, the hook sees every key pressed once this returns */
+                int waited;
+                for (waited = 0; waited < 2000 && !record_started; waited++)
+                    usleep(1000);
+                handle = (intptr_t)&keyboard_hook;
+            } else
+                keyboard_hook = NULL;
+        }
+        if (range)
+            XFree(range);
+        if (!handle && data_display)
+            XCloseDisplay(data_display);
     }
     pthread_mutex_unlock(&api_lock);
     return handle;
@@ -489,11 +516,17 @@ int UnhookWindowsHookEx(intptr_t hook)
         return 0;
     }
     keyboard_hook = NULL;
+    XRecordDisableContext(record_control, record_context);
+    XFlush(record_control);
     pthread_mutex_unlock(&api_lock);
     if (!pthread_equal(pthread_self(), keyboard_thread))
         pthread_join(keyboard_thread, NULL);
     else
         pthread_detach(keyboard_thread);
+    pthread_mutex_lock(&api_lock);
+    XRecordFreeContext(record_control, record_context);
+    XFlush(record_control);
+    pthread_mutex_unlock(&api_lock);
     return 1;
 }
 

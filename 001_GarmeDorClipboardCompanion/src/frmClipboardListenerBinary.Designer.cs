@@ -172,6 +172,7 @@ namespace GarmeDor.ClipboardCompanion
             this.lblPatternInfo.Name = "lblPatternInfo";
             this.lblPatternInfo.Size = new System.Drawing.Size(425, 28);
             this.lblPatternInfo.Text = "&DAY, &MONTH, &YEAR, &GUID and &NEXTNUMBER are replaced when a clip is stored. The file name needs its extension, e.g. clip&NEXTNUMBER.cls";
+            this.lblPatternInfo.UseMnemonic = false;
             this.lblPatternInfo.TabIndex = 9;
             // 
             // pnlTop

@@ -204,6 +204,7 @@ namespace GarmeDor.ClipboardCompanion
             this.lblPatternInfo.Name = "lblPatternInfo";
             this.lblPatternInfo.Size = new System.Drawing.Size(405, 28);
             this.lblPatternInfo.Text = "&DAY, &MONTH, &YEAR, &GUID and &NEXTNUMBER are replaced when a clip is stored.";
+            this.lblPatternInfo.UseMnemonic = false;
             this.lblPatternInfo.TabIndex = 11;
             // 
             // chkStoreFileContent

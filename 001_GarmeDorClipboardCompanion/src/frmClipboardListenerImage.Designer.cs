@@ -176,6 +176,7 @@ namespace GarmeDor.ClipboardCompanion
             this.lblPatternInfo.Name = "lblPatternInfo";
             this.lblPatternInfo.Size = new System.Drawing.Size(425, 28);
             this.lblPatternInfo.Text = "&DAY, &MONTH, &YEAR, &GUID and &NEXTNUMBER are replaced when a clip is stored. The extension of the chosen format is added.";
+            this.lblPatternInfo.UseMnemonic = false;
             this.lblPatternInfo.TabIndex = 9;
             // 
             // lblTransformImageTo

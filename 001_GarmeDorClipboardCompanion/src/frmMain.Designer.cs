@@ -574,9 +574,9 @@ namespace GarmeDor.ClipboardCompanion
             // 
             // txtSearchHistory
             // 
-            this.txtSearchHistory.Location = new System.Drawing.Point(50, 4);
+            this.txtSearchHistory.Location = new System.Drawing.Point(48, 4);
             this.txtSearchHistory.Name = "txtSearchHistory";
-            this.txtSearchHistory.Size = new System.Drawing.Size(150, 20);
+            this.txtSearchHistory.Size = new System.Drawing.Size(100, 20);
             // 
             // btnSearchHistory
             // 
@@ -584,9 +584,9 @@ namespace GarmeDor.ClipboardCompanion
             this.btnSearchHistory.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btnSearchHistory.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSearchHistory.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnSearchHistory.Location = new System.Drawing.Point(204, 1);
+            this.btnSearchHistory.Location = new System.Drawing.Point(150, 1);
             this.btnSearchHistory.Name = "btnSearchHistory";
-            this.btnSearchHistory.Size = new System.Drawing.Size(42, 26);
+            this.btnSearchHistory.Size = new System.Drawing.Size(48, 26);
             this.btnSearchHistory.Text = "Find";
             this.btnSearchHistory.UseVisualStyleBackColor = true;
             this.btnSearchHistory.Click += new System.EventHandler(this.btnSearchHistory_Click);
@@ -597,9 +597,9 @@ namespace GarmeDor.ClipboardCompanion
             this.btnClearSearchHistory.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btnClearSearchHistory.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnClearSearchHistory.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnClearSearchHistory.Location = new System.Drawing.Point(248, 1);
+            this.btnClearSearchHistory.Location = new System.Drawing.Point(200, 1);
             this.btnClearSearchHistory.Name = "btnClearSearchHistory";
-            this.btnClearSearchHistory.Size = new System.Drawing.Size(42, 26);
+            this.btnClearSearchHistory.Size = new System.Drawing.Size(48, 26);
             this.btnClearSearchHistory.Text = "Clear";
             this.btnClearSearchHistory.UseVisualStyleBackColor = true;
             this.btnClearSearchHistory.Click += new System.EventHandler(this.btnClearSearchHistory_Click);
@@ -612,7 +612,7 @@ namespace GarmeDor.ClipboardCompanion
             this.btnLoad.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnLoad.Location = new System.Drawing.Point(3, 28);
             this.btnLoad.Name = "btnLoad";
-            this.btnLoad.Size = new System.Drawing.Size(140, 24);
+            this.btnLoad.Size = new System.Drawing.Size(120, 24);
             this.btnLoad.Text = "Load History";
             this.btnLoad.UseVisualStyleBackColor = true;
             this.btnLoad.Click += new System.EventHandler(this.btnLoad_Click);
@@ -623,9 +623,9 @@ namespace GarmeDor.ClipboardCompanion
             this.btnSaveHistory.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btnSaveHistory.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSaveHistory.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnSaveHistory.Location = new System.Drawing.Point(148, 28);
+            this.btnSaveHistory.Location = new System.Drawing.Point(126, 28);
             this.btnSaveHistory.Name = "btnSaveHistory";
-            this.btnSaveHistory.Size = new System.Drawing.Size(140, 24);
+            this.btnSaveHistory.Size = new System.Drawing.Size(120, 24);
             this.btnSaveHistory.Text = "Save History";
             this.btnSaveHistory.UseVisualStyleBackColor = true;
             this.btnSaveHistory.Click += new System.EventHandler(this.btnSaveHistory_Click);
@@ -638,7 +638,7 @@ namespace GarmeDor.ClipboardCompanion
             this.btnSaveHistoryACopy.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnSaveHistoryACopy.Location = new System.Drawing.Point(3, 53);
             this.btnSaveHistoryACopy.Name = "btnSaveHistoryACopy";
-            this.btnSaveHistoryACopy.Size = new System.Drawing.Size(140, 24);
+            this.btnSaveHistoryACopy.Size = new System.Drawing.Size(120, 24);
             this.btnSaveHistoryACopy.Text = "Save a Copy";
             this.btnSaveHistoryACopy.UseVisualStyleBackColor = true;
             this.btnSaveHistoryACopy.Click += new System.EventHandler(this.btnSaveHistoryACopy_Click);
@@ -649,9 +649,9 @@ namespace GarmeDor.ClipboardCompanion
             this.btnClearHistoryElements.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btnClearHistoryElements.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnClearHistoryElements.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnClearHistoryElements.Location = new System.Drawing.Point(148, 53);
+            this.btnClearHistoryElements.Location = new System.Drawing.Point(126, 53);
             this.btnClearHistoryElements.Name = "btnClearHistoryElements";
-            this.btnClearHistoryElements.Size = new System.Drawing.Size(140, 24);
+            this.btnClearHistoryElements.Size = new System.Drawing.Size(120, 24);
             this.btnClearHistoryElements.Text = "Clear History";
             this.btnClearHistoryElements.UseVisualStyleBackColor = true;
             this.btnClearHistoryElements.Click += new System.EventHandler(this.btnClearHistoryElements_Click);
