@@ -26,7 +26,6 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
-#include <time.h>
 #include <unistd.h>
 
 #define WM_KEYDOWN 0x0100
@@ -40,7 +39,7 @@
 #define LLKHF_UP 0x80
 
 static pthread_mutex_t api_lock = PTHREAD_MUTEX_INITIALIZER;
-static Display *api_display;      /* used under api_lock by every call and the keyboard poller */
+static Display *api_display;      /* used under api_lock by every call */
 static Window api_window;         /* receives the clipboard conversions */
 static intptr_t first_viewer;
 static int watcher_started;

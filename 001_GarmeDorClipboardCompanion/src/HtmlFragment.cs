@@ -11,8 +11,6 @@ namespace GarmeDor.ClipboardCompanion
     public class HtmlFragment
     {
         private string _sContextFull;
-        private string _sFragment;
-        private string _sSourceUrl;
 
         /// <summary>
         /// Throws a FormatException when the text has no description header.
@@ -25,7 +23,6 @@ namespace GarmeDor.ClipboardCompanion
             byte[] data = Encoding.UTF8.GetBytes(rawClipboardText.TrimEnd('\0'));
             int startHtml = -1, endHtml = -1, startFragment = -1, endFragment = -1;
             int headerEnd = 0;
-            _sSourceUrl = string.Empty;
             // The description lines end where the HTML starts.
             foreach (string line in rawClipboardText.Split(new string[] { "\r\n", "\n", "\r" }, StringSplitOptions.None))
             {
@@ -41,19 +38,15 @@ namespace GarmeDor.ClipboardCompanion
                 else if (key.Equals("EndHTML")) endHtml = number;
                 else if (key.Equals("StartFragment")) startFragment = number;
                 else if (key.Equals("EndFragment")) endFragment = number;
-                else if (key.Equals("SourceURL")) _sSourceUrl = value;
             }
 
-            _sFragment = Slice(data, startFragment, endFragment);
             _sContextFull = Slice(data, startHtml, endHtml);
             // Without a context the fragment stands in for it, and without either all that
             // follows the description does.
             if (_sContextFull == null)
-                _sContextFull = _sFragment;
+                _sContextFull = Slice(data, startFragment, endFragment);
             if (_sContextFull == null)
                 _sContextFull = Slice(data, Math.Min(headerEnd, data.Length), data.Length) ?? string.Empty;
-            if (_sFragment == null)
-                _sFragment = _sContextFull;
         }
 
         private static string Slice(byte[] data, int start, int end)
@@ -69,16 +62,6 @@ namespace GarmeDor.ClipboardCompanion
         public string ContextFull
         {
             get { return _sContextFull; }
-        }
-
-        public string Fragment
-        {
-            get { return _sFragment; }
-        }
-
-        public string SourceUrl
-        {
-            get { return _sSourceUrl; }
         }
     }
 }

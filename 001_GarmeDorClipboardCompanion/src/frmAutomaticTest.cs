@@ -26,7 +26,6 @@ namespace GarmeDor.ClipboardCompanion
         public AppAutomaticTestAsync automaticTestInfo = null;
 
         private frmMain _frmMain;
-        private Thread _testThread;
         private IntPtr _clipboardViewerNext = IntPtr.Zero;
         private bool _bRegistered = false;
         private int _iNotificationsReceived = 0;
@@ -90,10 +89,10 @@ namespace GarmeDor.ClipboardCompanion
             // Clipboard.SetText needs an STA thread.
             ucExit.Enabled = false;
             lblStatus.Text = "Testing...";
-            _testThread = new Thread(new ThreadStart(automaticTestInfo.Run));
-            _testThread.IsBackground = true;
-            _testThread.SetApartmentState(ApartmentState.STA);
-            _testThread.Start();
+            Thread testThread = new Thread(new ThreadStart(automaticTestInfo.Run));
+            testThread.IsBackground = true;
+            testThread.SetApartmentState(ApartmentState.STA);
+            testThread.Start();
         }
 
         private void frmAutomaticTest_FormClosing(object sender, FormClosingEventArgs e)

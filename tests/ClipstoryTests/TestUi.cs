@@ -109,37 +109,44 @@ namespace ClipstoryTests
         }
 
         /// <summary>
-        /// Clicks the button of a message box shown on this thread.
+        /// The button of that text on a shown dialog, or null.
         /// </summary>
-        public static bool AnswerMessageBox(string buttonText)
+        private static Button OpenDialogButton(string buttonText)
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
                 Button button = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == buttonText);
-                if (button != null && form.Visible)
-                {
-                    button.PerformClick();
-                    return true;
-                }
+                if (button != null && form.IsHandleCreated && form.Visible)
+                    return button;
             }
-            return false;
+            return null;
         }
 
+        /// <summary>
+        /// Clicks the button of a message box shown on this thread.
+        /// </summary>
+        public static bool AnswerMessageBox(string buttonText)
+        {
+            Button button = OpenDialogButton(buttonText);
+            if (button == null)
+                return false;
+            button.PerformClick();
+            return true;
+        }
+
+        /// <summary>
+        /// Waits for a dialog shown on another thread and clicks its button there.
+        /// </summary>
         public static void ClickButtonOfOpenDialog(string buttonText)
         {
             DateTime until = DateTime.Now.AddSeconds(10);
             while (DateTime.Now < until)
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                Button button = OpenDialogButton(buttonText);
+                if (button != null)
                 {
-                    if (!form.IsHandleCreated || !form.Visible)
-                        continue;
-                    Button button = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == buttonText);
-                    if (button != null)
-                    {
-                        form.Invoke(new MethodInvoker(button.PerformClick));
-                        return;
-                    }
+                    button.Invoke(new MethodInvoker(button.PerformClick));
+                    return;
                 }
                 Thread.Sleep(50);
             }

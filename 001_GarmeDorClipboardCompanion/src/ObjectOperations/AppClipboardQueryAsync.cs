@@ -196,9 +196,10 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                 Stream audio = iData.GetData(DataFormats.WaveAudio) as Stream;
                 if (audio != null)
                 {
-                    MemoryStream copy = new MemoryStream(BytesOf(audio));
-                    if (!SameBytes(copy.ToArray(), BytesOf(_strmLastAudioStream)))
+                    byte[] bytes = BytesOf(audio);
+                    if (!SameBytes(bytes, BytesOf(_strmLastAudioStream)))
                     {
+                        MemoryStream copy = new MemoryStream(bytes);
                         _strmLastAudioStream = copy;
                         AppClipboardOperations.BuildAudioStream(copy, out element, formats);
                         elements.Add(element);
@@ -456,8 +457,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                 object data = value[i].Object2, lastData = last[i].Object2;
                 if (data is MemoryStream || data is byte[])
                 {
-                    if (!SameBytes(data is byte[] ? (byte[])data : ((MemoryStream)data).ToArray(),
-                        lastData is byte[] ? (byte[])lastData : BytesOf(lastData as MemoryStream)))
+                    if (!SameBytes(data as byte[] ?? BytesOf((MemoryStream)data), lastData as byte[] ?? BytesOf(lastData as MemoryStream)))
                         return false;
                 }
                 else if (data == null ? lastData != null : lastData == null || !data.ToString().Equals(lastData.ToString()))
