@@ -141,9 +141,9 @@ namespace GarmeDor.ClipboardCompanion
                 {
                     // A false result with error number 0 is not reported, and the menu is still
                     // refreshed from the status on disk.
-                    if (error.ErrorNumber != 0)
+                    if (shortcut.Error.ErrorNumber != 0)
                     {
-                        error.HandleError(true);
+                        shortcut.Error.HandleError(true);
                         return;
                     } // if
                 } // if
@@ -396,9 +396,9 @@ namespace GarmeDor.ClipboardCompanion
 						{
 							int nextRow_INT = 0;
 							if((nextRow-1)<0)
-								nextRowIntoView=0;
+								nextRow_INT=0;
 							else
-								nextRowIntoView=nextRow-1;
+								nextRow_INT=nextRow-1;
 						
 							lstView.Items[nextRow_INT].Selected=true;
 							lstView.Items[nextRow_INT].EnsureVisible();

@@ -122,6 +122,41 @@ namespace ClipstoryTests
         }
 
         [Fact]
+        public void RemovingTheLastListenerSelectsTheRowAboveAndTheNextClipEntersTheHistory()
+        {
+            using (frmMain main = TestUi.NewMainWindow())
+            {
+                try
+                {
+                    TestUi.Find<TabControl>(main, "tabControlMain").SelectedIndex = 1;
+                    int rows = main.LstViewHistory.Items.Count + 3;
+                    for (int i = 0; i < rows; i++)
+                        Assert.True(new AppListViewOperations().PopulateListViewWithListner(main.LstView, new AppClipboardListenerText { Name = "listener " + i }));
+                    main.LstView.Items[rows - 1].Selected = true;
+                    TestUi.Find<Button>(main, "btnRemoveListener").PerformClick();
+                    Assert.Equal(rows - 1, main.LstView.Items.Count);
+                    Assert.True(main.LstView.Items[rows - 2].Selected);
+
+                    bool errorShown = false;
+                    System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 500 };
+                    answer.Tick += (s, e) => errorShown |= TestUi.AnswerMessageBox("OK");
+                    answer.Start();
+                    AppClipboardElement element;
+                    AppClipboardOperations.BuiltTextObject("after the removal", out element, new string[0]);
+                    main.GetClipboardElement(element);
+                    answer.Dispose();
+                    Assert.False(errorShown);
+                    Assert.Equal("after the removal", HistoryTexts(main)[0]);
+                }
+                finally
+                {
+                    main.LstView.Items.Clear();
+                    main.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void AutomaticTestPassesWhenTheMainWindowGotANoticeAndRegistersItAgainWhenNot()
         {
             using (frmMain main = TestUi.NewMainWindow())
