@@ -36,6 +36,15 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 			frmLoadingForm loadingForm	= null;
 			try
 			{
+				loadingForm = new frmLoadingForm();
+				if(!loadingForm.InitializeForm(AppDefs.LOADINGWINDOWINITIALIZE.START))
+				{
+					if(loadingForm.Error.ErrorNumber != 0)
+						loadingForm.Error.HandleError(true,false);
+				}
+				else
+					loadingForm.Show();
+
 				#region "load the history"
 				
 				string sCompletePath = AppCurrentContext.GetInstance().File_Path_For_Clipboard_History;
@@ -152,18 +161,32 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 			}
 			finally
 			{
-				// IsRunning is cleared on every exit path, including errors, so anything waiting
-				// on it is released.
+				// The loading window is closed and IsRunning is cleared on every exit path,
+				// including errors, so anything waiting on it is released.
+				if(loadingForm != null)
+					loadingForm.Close();
 				this._bIsRunning	= false;
 			}
 		}
 
 		public void RunClose()
 		{
+			frmLoadingForm loadingForm	= null;
 			try
 			{
 				try
 				{
+					loadingForm = new frmLoadingForm();
+					if(!loadingForm.InitializeForm(AppDefs.LOADINGWINDOWINITIALIZE.CLOSE))
+					{
+						if(loadingForm.Error.ErrorNumber != 0)
+							loadingForm.Error.HandleError(true,false);
+					}
+					else
+					{
+						loadingForm.Show();
+						System.Windows.Forms.Application.DoEvents();
+					}
 					// The history is saved to the default location, passing null as the path.
 					_frmMainWindow.SaveClipboardHistory(true,null);
 				}
@@ -180,7 +203,10 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 			}
 			finally
 			{
-				// IsRunningClose is cleared even when saving fails, so closing can go on.
+				// The closing window is closed and IsRunningClose is cleared even when saving
+				// fails, so closing can go on.
+				if(loadingForm != null)
+					loadingForm.Close();
 				this._bIsRunningClose	= false;
 			}
 		}
