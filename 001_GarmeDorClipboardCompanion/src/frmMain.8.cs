@@ -759,9 +759,6 @@ namespace GarmeDor.ClipboardCompanion
         {
             try
             {
-                // The tray icon is hidden while the window is visible, so the app is shown in only
-                // one place at a time.
-                notifyIcon1.Visible = false;
                 Show();
                 // The window state is restored after Show, because a window hidden while minimized
                 // would otherwise reappear minimized.
@@ -771,6 +768,9 @@ namespace GarmeDor.ClipboardCompanion
                 this.BringToFront();
                 this.Focus();
                 this.Activate();
+                // The tray icon is hidden once the window is visible, so the app is shown in only
+                // one place at a time.
+                notifyIcon1.Visible = false;
             }
             catch (Exception expError)
             {

@@ -31,10 +31,11 @@ namespace GarmeDor.ClipboardCompanion
 		{
 			try
 			{
-				if(WindowState == FormWindowState.Minimized)
+				if(WindowState == FormWindowState.Minimized && !notifyIcon1.Visible)
 				{
 					// Minimising hides the form from the taskbar and leaves only the tray icon for
-					// getting back to it.
+					// getting back to it. A form already in the tray is left alone: under Mono,
+					// Show raises Resize while the form is still minimised.
 					this.Hide();
 					notifyIcon1.Visible = true;
 				} // if

@@ -157,7 +157,7 @@ namespace GarmeDor.ClipboardCompanion.UserControls
             // 
             // ucPictureCommandSave
             // 
-            this.ucPictureCommandSave.Dock = System.Windows.Forms.DockStyle.Right;
+            this.ucPictureCommandSave.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.ucPictureCommandSave.Error = null;
             this.ucPictureCommandSave.GUID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.ucPictureCommandSave.ImageIndexActive = 0;
@@ -174,7 +174,7 @@ namespace GarmeDor.ClipboardCompanion.UserControls
             // 
             // ucPictureCommandEdit
             // 
-            this.ucPictureCommandEdit.Dock = System.Windows.Forms.DockStyle.Right;
+            this.ucPictureCommandEdit.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.ucPictureCommandEdit.Error = null;
             this.ucPictureCommandEdit.GUID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.ucPictureCommandEdit.ImageIndexActive = 0;
