@@ -30,7 +30,7 @@ namespace ClipstoryTests
         [Fact]
         public void EachKindGivesOneElementAndTheLastValueOfItsKindIsSkipped()
         {
-            TestUi.SetClipboardText("no html here");
+            TestUi.SetClipboard("no html here");
             AppClipboardQueryAsync reader = new AppClipboardQueryAsync(null);
             DataObject text = new DataObject(DataFormats.UnicodeText, "copied text");
             AppClipboardElement element = Assert.Single(reader.ReadNewElements(text));
@@ -52,7 +52,7 @@ namespace ClipstoryTests
         [Fact]
         public void HtmlOnTheClipboardIsReadAsClipboardHtmlWithItsHeader()
         {
-            TestUi.SetClipboard("text/html", "<b>bold</b>");
+            TestUi.SetClipboard("bold", "<b>bold</b>");
             AppClipboardQueryAsync reader = new AppClipboardQueryAsync(null);
             AppClipboardElement element = Assert.Single(reader.ReadNewElements(Clipboard.GetDataObject()));
             Assert.Equal(AppDefs.CLIPBOARDELEMENT.CLIPBOARD_TEXT, element.Description);

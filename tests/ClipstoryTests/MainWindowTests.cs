@@ -16,11 +16,6 @@ namespace ClipstoryTests
 {
     public class MainWindowTests
     {
-        private static string[] HistoryTexts(frmMain main)
-        {
-            return main.LstViewHistory.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray();
-        }
-
         [Fact]
         public void TextCopiedByAnotherProgramEntersTheHistoryOnceAndIsCutInTrialMode()
         {
@@ -29,15 +24,15 @@ namespace ClipstoryTests
                 try
                 {
                     string text = "copied " + Guid.NewGuid();
-                    TestUi.SetClipboardText(text);
-                    Assert.True(TestUi.WaitFor(() => HistoryTexts(main).Contains(text)));
-                    TestUi.SetClipboardText(text);
+                    TestUi.SetClipboard(text);
+                    Assert.True(TestUi.WaitFor(() => TestUi.HistoryTexts(main).Contains(text)));
+                    TestUi.SetClipboard(text);
                     TestUi.WaitFor(() => false, 2);
-                    Assert.Equal(1, HistoryTexts(main).Count(t => t == text));
+                    Assert.Equal(1, TestUi.HistoryTexts(main).Count(t => t == text));
 
                     string longText = new string('x', 100) + Guid.NewGuid();
-                    TestUi.SetClipboardText(longText);
-                    Assert.True(TestUi.WaitFor(() => HistoryTexts(main).Contains(longText.Substring(0, 77))));
+                    TestUi.SetClipboard(longText);
+                    Assert.True(TestUi.WaitFor(() => TestUi.HistoryTexts(main).Contains(longText.Substring(0, 77))));
                 }
                 finally
                 {
@@ -146,7 +141,7 @@ namespace ClipstoryTests
                     main.GetClipboardElement(element);
                     answer.Dispose();
                     Assert.False(errorShown);
-                    Assert.Equal("after the removal", HistoryTexts(main)[0]);
+                    Assert.Equal("after the removal", TestUi.HistoryTexts(main)[0]);
                 }
                 finally
                 {
@@ -166,7 +161,7 @@ namespace ClipstoryTests
                     Assert.Equal("The application is still receiving clipboard events. Nothing needs to be done.", RunCheck(main, true));
                     Assert.Equal("The application was not receiving clipboard events: it has been registered again.", RunCheck(main, false));
                     DateTime before = main.LastClipboardRead;
-                    TestUi.SetClipboardText("registered again " + Guid.NewGuid());
+                    TestUi.SetClipboard("registered again " + Guid.NewGuid());
                     Assert.True(TestUi.WaitFor(() => main.LastClipboardRead > before));
                 }
                 finally
@@ -186,7 +181,7 @@ namespace ClipstoryTests
                 test.CreateControl();
                 DateTime before = main.LastClipboardRead;
                 test._dlgDelegateRegisterClipboardViewer("REGISTER");
-                TestUi.SetClipboardText("automatic test " + Guid.NewGuid());
+                TestUi.SetClipboard("automatic test " + Guid.NewGuid());
                 TestUi.WaitFor(() => main.LastClipboardRead > before, 3);
                 test._dlgDelegateThreadCallUnregisterViewer("UNREGISTER");
                 System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 500 };

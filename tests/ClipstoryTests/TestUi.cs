@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using GarmeDor.ClipboardCompanion;
 using GarmeDor.ClipboardCompanion.General;
+using GarmeDor.ClipboardCompanion.ObjectOperations;
+using GarmeDor.ClipboardCompanion.ObjectWrapper;
 using GarmeDor.PrimaryProjects;
 using System.Linq;
 using System.Threading;
@@ -17,24 +20,18 @@ namespace ClipstoryTests
     internal static class TestUi
     {
         /// <summary>
-        /// Puts data on the X clipboard from another program (xclip), as a user's copy does.
+        /// Copies the text, and the HTML when given, from another program, as a user's copy does.
         /// </summary>
-        public static void SetClipboard(string target, string data)
+        public static void SetClipboard(string text, string html = null)
         {
-            ProcessStartInfo start = new ProcessStartInfo("xclip", "-selection clipboard -t " + target);
+            string owner = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "clipowner");
+            ProcessStartInfo start = new ProcessStartInfo(owner);
             start.UseShellExecute = false;
-            start.RedirectStandardInput = true;
-            using (Process xclip = Process.Start(start))
-            {
-                xclip.StandardInput.Write(data);
-                xclip.StandardInput.Close();
-                xclip.WaitForExit();
-            }
-        }
-
-        public static void SetClipboardText(string text)
-        {
-            SetClipboard("UTF8_STRING", text);
+            start.Arguments = "\"" + text + "\"" + (html == null ? "" : " \"" + html + "\"");
+            Process.Start(start).WaitForExit();
+            // this program's own windows hear that they no longer own the clipboard
+            Thread.Sleep(200);
+            Application.DoEvents();
         }
 
         /// <summary>
@@ -46,6 +43,7 @@ namespace ClipstoryTests
             AppPrimaryDefs.APPLICATION_VERSION = "1.5";
             AppPrimaryDefs.APPLICATION_STARTUP_SHORTCUT_NAME = "Clipstory.lnk";
             AppPrimaryDefs.APPLICATION_STARTUP_SHORTCUT_NAME_BAT = "Clipstory.bat";
+            AppPrimaryDefs.LICENSE_FILE = "strong.msi";
             AppPrimaryCurrentContext.GetInstance().InitializeCurrentContext();
             AppCurrentContext.GetInstance().ActiveLicenseKey = string.Empty;
             System.IO.Directory.CreateDirectory(AppCurrentContext.GetInstance().Folder_Path_For_Images);
@@ -56,6 +54,187 @@ namespace ClipstoryTests
             main.Show();
             Application.DoEvents();
             return main;
+        }
+
+        /// <summary>
+        /// Starts the program as its entry point does, on its own STA thread, and returns its
+        /// main window once it is shown.
+        /// </summary>
+        public static frmMain StartProgram(out Thread program)
+        {
+            program = new Thread(() => typeof(frmMain).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }));
+            program.SetApartmentState(ApartmentState.STA);
+            program.Start();
+            frmMain main = null;
+            Assert.True(WaitFor(() => (main = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.Visible)) != null, 30));
+            return main;
+        }
+
+        public static void QuitProgram(frmMain main, Thread program)
+        {
+            main.Invoke(new MethodInvoker(main.Close));
+            Assert.True(program.Join(30000));
+        }
+
+        public const string TextAtStart = "clipboard at start";
+
+        /// <summary>
+        /// Runs the test on a new main window and closes the window afterwards. The window has
+        /// recorded what the clipboard held at its start, TextAtStart, as its oldest row.
+        /// </summary>
+        public static void WithMainWindow(Action<frmMain> test)
+        {
+            SetClipboard(TextAtStart);
+            using (frmMain main = NewMainWindow())
+            {
+                try
+                {
+                    Assert.True(WaitFor(() => HistoryTexts(main).Contains(TextAtStart)));
+                    test(main);
+                }
+                finally
+                {
+                    main.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// A text clip entered into the history as the clipboard reader enters it.
+        /// </summary>
+        public static AppClipboardElement AddText(frmMain main, string text)
+        {
+            AppClipboardElement element;
+            AppClipboardOperations.BuiltTextObject(text, out element, new string[0]);
+            main.GetClipboardElement(element);
+            return element;
+        }
+
+        public static string[] HistoryTexts(frmMain main)
+        {
+            return main.LstViewHistory.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray();
+        }
+
+        /// <summary>
+        /// Selects only the history rows of these indexes, as clicks in the list do.
+        /// </summary>
+        public static void SelectHistoryRows(frmMain main, params int[] rows)
+        {
+            main.LstViewHistory.SelectedItems.Clear();
+            foreach (int row in rows)
+                main.LstViewHistory.Items[row].Selected = true;
+        }
+
+        /// <summary>
+        /// Opens the list's context menu with a right click on the first selected row, keeps the
+        /// selection, and clicks the menu item of that name.
+        /// </summary>
+        public static void ClickContextMenu(ListView list, string itemName)
+        {
+            int[] selected = list.SelectedIndices.Cast<int>().ToArray();
+            Rectangle row = list.Items[selected[0]].Bounds;
+            Point point = list.PointToScreen(new Point(row.X + row.Width / 2, row.Y + row.Height / 2));
+            Process.Start("xdotool", "mousemove " + point.X + " " + point.Y + " click 3").WaitForExit();
+            Assert.True(WaitFor(() => list.ContextMenuStrip.Visible));
+            list.SelectedItems.Clear();
+            foreach (int index in selected)
+                list.Items[index].Selected = true;
+            MenuItem(list.ContextMenuStrip.Items, itemName).PerformClick();
+            list.ContextMenuStrip.Close();
+        }
+
+        private static ToolStripItem MenuItem(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                ToolStripMenuItem menuItem = item as ToolStripMenuItem;
+                ToolStripItem found = item.Name == name ? item : menuItem == null ? null : MenuItem(menuItem.DropDownItems, name);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Reads the X clipboard from another program (xclip) while this thread keeps serving it.
+        /// </summary>
+        public static string ReadClipboard()
+        {
+            ProcessStartInfo start = new ProcessStartInfo("xclip", "-o -selection clipboard");
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            start.RedirectStandardError = true;
+            using (Process xclip = Process.Start(start))
+            {
+                System.Threading.Tasks.Task<string> output = xclip.StandardOutput.ReadToEndAsync();
+                WaitFor(() => xclip.HasExited);
+                return output.Result;
+            }
+        }
+
+        /// <summary>
+        /// Runs the action and answers each modal dialog it shows, in turn, with the next answer.
+        /// </summary>
+        public static void Answering(Action action, params Action<Form>[] answers)
+        {
+            int next = 0;
+            List<Form> answered = new List<Form>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 300;
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
+                if (dialog != null && next < answers.Length)
+                {
+                    answered.Add(dialog);
+                    answers[next++](dialog);
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+                Assert.True(WaitFor(() => next == answers.Length && !Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible), 20),
+                    next + " of " + answers.Length + " dialogs answered");
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The answer that clicks the dialog's button of one of these texts.
+        /// </summary>
+        public static Action<Form> Press(params string[] buttonTexts)
+        {
+            return dialog =>
+            {
+                Button button = AllControls(dialog).OfType<Button>().First(b => buttonTexts.Contains(b.Text.Replace("&", "").Trim()));
+                dialog.BeginInvoke(new MethodInvoker(button.PerformClick));
+            };
+        }
+
+        /// <summary>
+        /// The answer that types the path into a file dialog and clicks Save or Open.
+        /// </summary>
+        public static Action<Form> ChooseFile(string path)
+        {
+            return dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Press("Save", "Open")(dialog);
+            };
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in AllControls(child))
+                    yield return grandChild;
+            }
         }
 
         /// <summary>

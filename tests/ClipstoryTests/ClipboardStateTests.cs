@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GarmeDor.ClipboardCompanion;
+using GarmeDor.ClipboardCompanion.UserControls;
+using Xunit;
+
+namespace ClipstoryTests
+{
+    /// <summary>
+    /// The clipboard state strip's jobs: what is on the clipboard, shown as tiles.
+    /// </summary>
+    public class ClipboardStateTests
+    {
+        private static string[] StateTexts(frmMain main)
+        {
+            return TestUi.Find<Panel>(main, "pnlClipboardState").Controls.OfType<ucClipboardElement>().Select(tile => tile.ClipboardElement.ClipboardText).ToArray();
+        }
+
+        private static string PutOnTheClipboard(frmMain main)
+        {
+            string text = "state text " + Guid.NewGuid();
+            TestUi.AddText(main, text);
+            TestUi.SelectHistoryRows(main, 0);
+            TestUi.ClickContextMenu(main.LstViewHistory, "addToClipboardStateToolStripMenuItem");
+            return text;
+        }
+
+        [Fact]
+        public void AddToClipboardStatePutsTheClipOnTheClipboardAndClearClipboardEmptiesBoth()
+        {
+            TestUi.WithMainWindow(main =>
+            {
+                string text = PutOnTheClipboard(main);
+                Assert.Equal(text, TestUi.ReadClipboard());
+                Assert.Equal(new[] { text }, StateTexts(main));
+
+                TestUi.Answering(TestUi.Find<Button>(main, "btnClearClipboard").PerformClick, TestUi.Press("Yes"));
+                Assert.Empty(StateTexts(main));
+                Assert.Equal(string.Empty, TestUi.ReadClipboard());
+            });
+        }
+
+        [Fact]
+        public void ASavedCopyOfTheClipboardStateIsLoadedBackOntoTheClipboard()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "clipstory-" + Guid.NewGuid().ToString("N") + ".cls");
+            TestUi.WithMainWindow(main =>
+            {
+                string text = PutOnTheClipboard(main);
+                TestUi.Answering(TestUi.Find<Button>(main, "btnSaveACopyClipboard").PerformClick, TestUi.ChooseFile(file));
+                TestUi.Answering(TestUi.Find<Button>(main, "btnClearClipboard").PerformClick, TestUi.Press("Yes"));
+
+                TestUi.Answering(TestUi.Find<Button>(main, "btnLoadFromFile").PerformClick, TestUi.ChooseFile(file));
+                Assert.Equal(new[] { text }, StateTexts(main));
+                Assert.Equal(text, TestUi.ReadClipboard());
+            });
+        }
+    }
+}
