@@ -17,6 +17,26 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 		{
 		}
 
+		/// <summary>
+		/// Creates the loading window in the given mode on the calling thread and shows it, letting
+		/// it paint once. A window that cannot be initialized reports its error and stays hidden.
+		/// </summary>
+		private static frmLoadingForm ShowLoadingWindow(AppDefs.LOADINGWINDOWINITIALIZE spec)
+		{
+			frmLoadingForm loadingForm = new frmLoadingForm();
+			if(!loadingForm.InitializeForm(spec))
+			{
+				if(loadingForm.Error.ErrorNumber != 0)
+					loadingForm.Error.HandleError(true,false);
+			}
+			else
+			{
+				loadingForm.Show();
+				System.Windows.Forms.Application.DoEvents();
+			}
+			return loadingForm;
+		}
+
 		public void StopThread()
 		{
 			this._bIsRunning = false;
@@ -36,14 +56,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 			frmLoadingForm loadingForm	= null;
 			try
 			{
-				loadingForm = new frmLoadingForm();
-				if(!loadingForm.InitializeForm(AppDefs.LOADINGWINDOWINITIALIZE.START))
-				{
-					if(loadingForm.Error.ErrorNumber != 0)
-						loadingForm.Error.HandleError(true,false);
-				}
-				else
-					loadingForm.Show();
+				loadingForm = ShowLoadingWindow(AppDefs.LOADINGWINDOWINITIALIZE.START);
 
 				#region "load the history"
 				
@@ -176,17 +189,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 			{
 				try
 				{
-					loadingForm = new frmLoadingForm();
-					if(!loadingForm.InitializeForm(AppDefs.LOADINGWINDOWINITIALIZE.CLOSE))
-					{
-						if(loadingForm.Error.ErrorNumber != 0)
-							loadingForm.Error.HandleError(true,false);
-					}
-					else
-					{
-						loadingForm.Show();
-						System.Windows.Forms.Application.DoEvents();
-					}
+					loadingForm = ShowLoadingWindow(AppDefs.LOADINGWINDOWINITIALIZE.CLOSE);
 					// The history is saved to the default location, passing null as the path.
 					_frmMainWindow.SaveClipboardHistory(true,null);
 				}
