@@ -65,7 +65,7 @@ namespace ClipstoryTests
         [Fact]
         public void ListenersOfEveryKindComeBackFromTheListenerFile()
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".cli");
+            string file = TestUi.TempFile(".cli");
             AppClipboardListenerImage image = new AppClipboardListenerImage();
             image.Name = "images";
             image.TransformImageTo = AppDefs.IMAGE_LISTENER_TRANSFORMS_IMAGE_TO_PNG;

@@ -45,7 +45,7 @@ namespace ClipstoryTests
         [Fact]
         public void ASavedCopyOfTheClipboardStateIsLoadedBackOntoTheClipboard()
         {
-            string file = Path.Combine(Path.GetTempPath(), "clipstory-" + Guid.NewGuid().ToString("N") + ".cls");
+            string file = TestUi.TempFile(".cls");
             TestUi.WithMainWindow(main =>
             {
                 string text = PutOnTheClipboard(main);

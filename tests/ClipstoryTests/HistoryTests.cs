@@ -15,11 +15,6 @@ namespace ClipstoryTests
     /// </summary>
     public class HistoryTests
     {
-        private static string TempFile(string extension)
-        {
-            return Path.Combine(Path.GetTempPath(), "clipstory-" + Guid.NewGuid().ToString("N") + extension);
-        }
-
         private static Action<Form> EnterString(string text)
         {
             return dialog =>
@@ -119,7 +114,7 @@ namespace ClipstoryTests
         [Fact]
         public void ASavedCopyOfTheHistoryIsLoadedIntoAFreshWindow()
         {
-            string file = TempFile(".cdt");
+            string file = TestUi.TempFile(".cdt");
             TestUi.WithMainWindow(main =>
             {
                 TestUi.AddText(main, "older clip");
@@ -137,8 +132,8 @@ namespace ClipstoryTests
         [Fact]
         public void SaveClipAsTextAndAsClipstoryFileWriteTheSelectedClip()
         {
-            string textFile = TempFile(".txt");
-            string clipFile = TempFile(".cls");
+            string textFile = TestUi.TempFile(".txt");
+            string clipFile = TestUi.TempFile(".cls");
             TestUi.WithMainWindow(main =>
             {
                 TestUi.AddText(main, "the clip to save");

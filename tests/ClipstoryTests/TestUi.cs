@@ -110,6 +110,14 @@ namespace ClipstoryTests
             return element;
         }
 
+        /// <summary>
+        /// A new file name in the temporary folder.
+        /// </summary>
+        public static string TempFile(string extension)
+        {
+            return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "clipstory-" + Guid.NewGuid().ToString("N") + extension);
+        }
+
         public static string[] HistoryTexts(frmMain main)
         {
             return main.LstViewHistory.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray();
