@@ -461,6 +461,7 @@ namespace GarmeDor.ClipboardCompanion
                 {
                     this.error = frm.error;
                     error.HandleError(true, false);
+                    frm.Dispose();
                     return;
                 }
             }
@@ -604,6 +605,7 @@ namespace GarmeDor.ClipboardCompanion
                     audioPath = loadFileDialog.FileName;
                     this.txtAudioNewTextItem.Text = audioPath;
                 }
+                loadFileDialog.Dispose();
             }
             catch (Exception e1)
             {
@@ -634,6 +636,7 @@ namespace GarmeDor.ClipboardCompanion
 
                     this.txtAudioNewHtmlItem.Text = audioPath;
                 }
+                loadFileDialog.Dispose();
             }
             catch (Exception e1)
             {
@@ -686,6 +689,7 @@ namespace GarmeDor.ClipboardCompanion
 
                     this.txtAudioNewImageItem.Text = audioPath;
                 }
+                loadFileDialog.Dispose();
             }
             catch (Exception e1)
             {

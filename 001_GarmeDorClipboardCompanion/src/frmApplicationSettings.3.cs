@@ -91,6 +91,7 @@ namespace GarmeDor.ClipboardCompanion
                     strFile = dlgOpenFile.FileName;
                     txtAudioNewAudioItem.Text = strFile;
                 }
+                dlgOpenFile.Dispose();
             }
             catch (Exception el)
             {
@@ -144,6 +145,7 @@ namespace GarmeDor.ClipboardCompanion
                     strFile = dlgOpenFile.FileName;
                     txtAudioNewFileItem.Text = strFile;
                 }
+                dlgOpenFile.Dispose();
             }
             catch (Exception el)
             {
@@ -197,6 +199,7 @@ namespace GarmeDor.ClipboardCompanion
                     strFile = dlgOpenFile.FileName;
                     txtAudioNewBinaryItem.Text = strFile;
                 }
+                dlgOpenFile.Dispose();
             }
             catch (Exception el)
             {

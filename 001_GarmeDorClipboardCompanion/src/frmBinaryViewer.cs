@@ -183,7 +183,11 @@ namespace GarmeDor.ClipboardCompanion
 				// Each track bar step adds 0.25 points to an 8.25 base: value 1 gives 8.25, value
 				// 5 gives 9.25, value 50 gives 20.5.
 				fnt					= new Font(fnt.FontFamily, (float)(8.25 + ((0.25) * (this.trackBarBinaryElements.Value -1))));
+				Font replaced		= this.lstElements.Font;
 				this.lstElements.Font	= fnt;
+				// The font set by the step before is released; the inherited first font is not.
+				if (replaced != this.lstElements.Parent.Font)
+					replaced.Dispose();
 				// The chosen step is kept in the shared context so it can be reapplied through
 				// TrackBarValue.
 				AppCurrentContext.GetInstance().BinaryMagnification = this.trackBarBinaryElements.Value;

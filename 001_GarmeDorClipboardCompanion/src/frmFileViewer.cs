@@ -241,6 +241,9 @@ namespace GarmeDor.ClipboardCompanion
                 // Only the family is carried over, so any style on the list font is dropped.
                 Font _newFont = new Font(_fontOriginal.FontFamily, (float)(8.25 + 0.25 * (trackBarFileElements.Value - 1)));
                 lstElements.Font = _newFont;
+                // The font set by the step before is released; the inherited first font is not.
+                if (_fontOriginal != lstElements.Parent.Font)
+                    _fontOriginal.Dispose();
                 AppCurrentContext.GetInstance().FileMagnification = trackBarFileElements.Value;
             }
             catch( Exception )

@@ -146,7 +146,9 @@ namespace GarmeDor.ClipboardCompanion
 					{
 						if (theNewImage.Width >= pictureBox.Width && theNewImage.Height >= pictureBox.Height)
 						{
-							if (theNewImage.Width >= theNewImage.Height)
+							// The side that overflows the box the most decides: an image wider
+							// than the box's own shape is fitted by its width.
+							if (theNewImage.Width * pictureBox.Height <= theNewImage.Height * pictureBox.Width)
 							{
 								//Calculate for the height
 								iPercent				= ( (pictureBox.Height) * 100) / theNewImage.Height;					
@@ -253,7 +255,8 @@ namespace GarmeDor.ClipboardCompanion
 				using (Graphics _g	= Graphics.FromImage(_out))
 				{
 					SolidBrush b	= new SolidBrush(thumbnail ? Color.White : borderColor);
-					_g.FillRegion(b, new Region(new Rectangle(0, 0, maxSize, maxSize)));
+					using (Region r = new Region(new Rectangle(0, 0, maxSize, maxSize)))
+						_g.FillRegion(b, r);
 					b.Dispose();
 					_g.DrawImage(tempImage,
 						new Rectangle((maxSize - _width) / 2, (maxSize - _height) / 2, _width, _height),
@@ -289,9 +292,9 @@ namespace GarmeDor.ClipboardCompanion
 			e.Graphics.DrawRectangle (p,0,0,pictureBox.Width-1,pictureBox.Height-1);
 
 			Font f		= new Font ("Arial",10.0f);
-			e.Graphics.DrawString ("Image Clip Viewer",f,p.Brush,0,0);
+			e.Graphics.DrawString ("Image Clip Viewer",f,Brushes.Gray,0,0);
 			// The second label sits 20 pixels above the bottom edge.
-			e.Graphics.DrawString ("Image Clip Viewer",f,p.Brush,0,pictureBox.Height-20);
+			e.Graphics.DrawString ("Image Clip Viewer",f,Brushes.Gray,0,pictureBox.Height-20);
 
 			p.Dispose ();
 			f.Dispose ();

@@ -69,22 +69,22 @@ namespace GarmeDor.ClipboardCompanion
                 // The StreamWriter is created before anything is written, so the chosen file is
                 // created or truncated even when the clip holds no text. It writes UTF-8 without a
                 // byte order mark.
-                TextWriter textWriterTextFile = new StreamWriter(filePathChosenForSavingTextFile);
-
-                // A null ClipboardText is written as an empty string, so the user still gets an
-                // empty file instead of an exception.
-                if (clipElement.ClipboardText == null)
+                using (TextWriter textWriterTextFile = new StreamWriter(filePathChosenForSavingTextFile))
                 {
-                    textWriterTextFile.Write(String.Empty);
-                }
-                else
-                {
-                    textWriterTextFile.Write(clipElement.ClipboardText);
-                }
+                    // A null ClipboardText is written as an empty string, so the user still gets an
+                    // empty file instead of an exception.
+                    if (clipElement.ClipboardText == null)
+                    {
+                        textWriterTextFile.Write(String.Empty);
+                    }
+                    else
+                    {
+                        textWriterTextFile.Write(clipElement.ClipboardText);
+                    }
 
-                // Close is only reached on success. If Write throws, the writer stays open, and
-                // the exception travels to the click handler's catch.
-                textWriterTextFile.Close();
+                    // The writer is closed on every path. If Write throws, the exception travels to
+                    // the click handler's catch.
+                }
             }
         }
 
@@ -127,31 +127,30 @@ namespace GarmeDor.ClipboardCompanion
             if (saveFileDilaog.ShowDialog() == DialogResult.OK)
             {
                 filePathChosenForSavingTextFile = saveFileDilaog.FileName;
-                TextWriter textWriterTextFile = new StreamWriter(filePathChosenForSavingTextFile);
-
-                String textForTextFile = String.Empty;
-                // Only CLIPBOARD_TEXT clips produce content. For any other description the file is
-                // still created and truncated, but left empty.
-                if (clipElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_TEXT)
+                using (TextWriter textWriterTextFile = new StreamWriter(filePathChosenForSavingTextFile))
                 {
-                    // DataElement is preferred over ClipboardText when both are present, so the
-                    // saved text is whatever DataElement.ToString() returns.
-                    if (clipElement.DataElement != null)
+                    String textForTextFile = String.Empty;
+                    // Only CLIPBOARD_TEXT clips produce content. For any other description the file is
+                    // still created and truncated, but left empty.
+                    if (clipElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_TEXT)
                     {
-                        textForTextFile = String.Empty;
-                        // The null test in the conditional can never be true inside this branch,
-                        // and the String.Empty assignment above it is overwritten at once.
-                        textForTextFile = (clipElement.DataElement == null ? String.Empty : clipElement.DataElement.ToString());
+                        // DataElement is preferred over ClipboardText when both are present, so the
+                        // saved text is whatever DataElement.ToString() returns.
+                        if (clipElement.DataElement != null)
+                        {
+                            textForTextFile = String.Empty;
+                            // The null test in the conditional can never be true inside this branch,
+                            // and the String.Empty assignment above it is overwritten at once.
+                            textForTextFile = (clipElement.DataElement == null ? String.Empty : clipElement.DataElement.ToString());
+                        }
+                        else
+                        {
+                            textForTextFile = String.Empty;
+                            textForTextFile = (clipElement.ClipboardText == null ? String.Empty : clipElement.ClipboardText.ToString());
+                        }
                     }
-                    else
-                    {
-                        textForTextFile = String.Empty;
-                        textForTextFile = (clipElement.ClipboardText == null ? String.Empty : clipElement.ClipboardText.ToString());
-                    }
+                    textWriterTextFile.Write(textForTextFile);
                 }
-                textWriterTextFile.Write(textForTextFile);
-                
-                textWriterTextFile.Close();
             }
         }
 
@@ -470,19 +469,20 @@ namespace GarmeDor.ClipboardCompanion
                     filePathForWaveFile = saveFileDilaog.FileName;
                     String fileToSaveWave = filePathForWaveFile;
 
-                    // The stream is read from its current position. For a DataElement stream that
-                    // has been read before, this can yield fewer bytes than Length, and only the
-                    // buffer's full length is written.
+                    // The stream is read from its start, as a DataElement stream may have been read
+                    // before.
                     byte[] audiobyteArray = new byte[audioWaveStream.Length];
+                    audioWaveStream.Position = 0;
                     int dataToRead = (int)audioWaveStream.Length;
                     int iBytesRead = audioWaveStream.Read(audiobyteArray, 0, dataToRead);
 
                     // FileMode.Create overwrites an existing file, as the dialog's overwrite
                     // prompt has already allowed.
-                    FileStream waveFileStream = new FileStream(fileToSaveWave, FileMode.Create, FileAccess.Write);
-                    waveFileStream.Write(audiobyteArray, 0, audiobyteArray.Length);
-                    waveFileStream.Flush();
-                    waveFileStream.Close();
+                    using (FileStream waveFileStream = new FileStream(fileToSaveWave, FileMode.Create, FileAccess.Write))
+                    {
+                        waveFileStream.Write(audiobyteArray, 0, audiobyteArray.Length);
+                        waveFileStream.Flush();
+                    }
                 }
             }
             catch (System.Exception)
@@ -494,7 +494,7 @@ namespace GarmeDor.ClipboardCompanion
             finally
             {
                 // Only the stream opened on the stored audio file is released here. The save
-                // target is closed inline, and is left open if Write throws.
+                // target is closed by its using block.
                 if (streamFileToRead != null)
                 {
                     streamFileToRead.Close();

@@ -66,11 +66,12 @@ namespace GarmeDor.ClipboardCompanion
                             // including those that are skipped.
                             _dtLastClipboardRead = DateTime.Now;
                             // One notification that follows a clearing of the clipboard is
-                            // consumed here. The method returns before the forwarding below, so
-                            // the message is not passed along the chain.
+                            // consumed here. It is still passed along the chain before the method
+                            // returns.
                             if (_bIsBecauseOfClipboardClear)
                             {
                                 _bIsBecauseOfClipboardClear = false;
+                                SendMessage(_ClipboardViewerNext, message.Msg, message.WParam, message.LParam);
                                 return;
                             }
                             // A positive skip count suppresses that many notifications. Only the
@@ -147,6 +148,11 @@ namespace GarmeDor.ClipboardCompanion
             }
             catch (Exception e)
             {
+                this.error = new AppError(AppDefs.ERROR_GUI_ERROR_RECEIVING_CLIPBOARD_STATE_CHANGED_MESSAGE,
+                                    AppDefs.ERROR_GUI_ERROR_RECEIVING_CLIPBOARD_STATE_CHANGED_MESSAGE_DETAILS,
+                                    e.StackTrace + " " + e.Message,
+                                    AppDefs.ERROR_GUI_ERROR_RECEIVING_CLIPBOARD_STATE_CHANGED_MESSAGE_TEXT);
+                this.error.HandleError(true, false);
             }
         }
         public void RegisterClipboardViewer()

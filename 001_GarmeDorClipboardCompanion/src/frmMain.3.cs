@@ -275,14 +275,15 @@ namespace GarmeDor.ClipboardCompanion
                           // The file is opened in append mode with UTF-16 (Encoding.Unicode), so
                           // every clip is added after the existing content. Text written in a
                           // different encoding would be mixed into the same file.
-                          TextWriter file_Writer1 = new StreamWriter(file, appendText, Encoding.Unicode);
-                          // With AddTextOnANewLine set, a line break follows each clip. Otherwise
-                          // clips run together with no separator.
-                          if (addTextOnNewLine)
-                            file_Writer1.WriteLine(element.ClipboardText);
-                          else
-                            file_Writer1.Write(element.ClipboardText);
-                          file_Writer1.Close();
+                          using (TextWriter file_Writer1 = new StreamWriter(file, appendText, Encoding.Unicode))
+                          {
+                            // With AddTextOnANewLine set, a line break follows each clip. Otherwise
+                            // clips run together with no separator.
+                            if (addTextOnNewLine)
+                              file_Writer1.WriteLine(element.ClipboardText);
+                            else
+                              file_Writer1.Write(element.ClipboardText);
+                          }
                         }
                         catch (System.Exception excp)
                         {
@@ -405,8 +406,10 @@ namespace GarmeDor.ClipboardCompanion
                         }
 
                         // If both the load and the fallback fail, img stays null and this listener
-                        // writes nothing.
+                        // writes nothing. The image is released on every path, so the repository
+                        // file is not held.
                         if (img != null)
+                        using (img)
                         {
                           // Obtain the FILE PATTERN and FOLDER PATH for IMAGES
                           string filePattern =listener.FilePattern;
@@ -499,6 +502,7 @@ namespace GarmeDor.ClipboardCompanion
                         string folderPath = string.Empty;
                         try
                         {
+                          folderPath = listener.FolderPath;
                           string[] filesDropped = (string[])((string[])element.DataElement);
                           // Create all folders neccessary (odd part, but no need to create the same folder twice
                           string subFolderPathAlreadyCreated = string.Empty;
@@ -638,8 +642,7 @@ namespace GarmeDor.ClipboardCompanion
                           string folderPath_For_Audios = AppCurrentContext.GetInstance().Folder_Path_For_Audios;
                           string filePath_For_Audios = Path.Combine(folderPath_For_Audios, element.CLASS_GUID + AppDefs.EXTENSION_AUDIO_FILE);
                           // The whole audio repository file is read into memory. If opening or
-                          // reading fails, originalStream stays null. The later Length access then
-                          // throws, and the outer catch reports the error.
+                          // reading fails, the error goes on to the outer catch, which reports it.
                           originalFileStream = new FileStream(filePath_For_Audios, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                           byte[] contentData = new byte[originalFileStream.Length];
                           originalFileStream.Read(contentData, 0, (int)originalFileStream.Length);
@@ -648,6 +651,7 @@ namespace GarmeDor.ClipboardCompanion
                         }
                         catch (System.Exception)
                         {
+                          throw;
                         }
                         finally
                         {

@@ -634,7 +634,7 @@ namespace GarmeDor.ClipboardCompanion
                             }
 
                             // If the type was not found at least check to see if the type matches
-                            if ("FILE".Contains(searchText.ToUpper()) || "FILEDROp".Contains(searchText.ToUpper()))
+                            if ("FILE".Contains(searchText.ToUpper()) || "FILEDROP".Contains(searchText.ToUpper()))
                                 anItem.ForeColor = AppDefs.CLIPBOARD_ELEMENT_FOUND_COLOR;
                         }
 
@@ -757,6 +757,9 @@ namespace GarmeDor.ClipboardCompanion
                     AppClipboardElement theElement = (AppClipboardElement)lstViewHistory.SelectedItems[0].Tag;
                     if (theElement != null)
                     {
+                        // Only an item of an unknown type hides the clip-file option, so it is
+                        // shown again for every other item.
+                        this.saveClipAsClipstoryFileToolStripMenuItem.Visible = true;
                         if (theElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_TEXT)
                         {
                             this.saveClipAsClipstoryFileToolStripMenuItem.Enabled = true;
@@ -818,9 +821,7 @@ namespace GarmeDor.ClipboardCompanion
                             this.saveClipAsImageToolStripMenuItem.Enabled = false;
                             this.saveClipAsTextToolStripMenuItem.Enabled = false;
                             this.saveClipAsTextContainingFileNamesToolStripMenuItem.Enabled = false;
-                            // Only an item of an unknown type hides the clip-file option. No other
-                            // branch sets Visible back to true, so once hidden it stays hidden for
-                            // later items.
+                            // Only an item of an unknown type hides the clip-file option.
                             this.saveClipAsClipstoryFileToolStripMenuItem.Visible = false;
                             this.saveClipAsWaveFileToolStripMenuItem.Enabled = false;
                         }

@@ -394,7 +394,7 @@ namespace GarmeDor.ClipboardCompanion
                 bool bOtherKeyUpPressed = false;
                 bool bOtherKeyDownPressed = false;
 
-                List<Keys> arrKeysOutside = null;
+                List<Keys> arrKeysOutside = new List<Keys>();
                 if (keyPressOutside != null)
                 {
                     // Outside pressing a Key Combination
@@ -432,6 +432,7 @@ namespace GarmeDor.ClipboardCompanion
                         bOtherKeyUpPressed = true;
                     if (e.KeyCode == Keys.Down)
                         bOtherKeyDownPressed = true;
+                    arrKeysOutside.Add(e.KeyCode);
                 }
 
                 // ADD TO CLIPBOARD STATE

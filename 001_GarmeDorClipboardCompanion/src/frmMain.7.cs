@@ -516,9 +516,11 @@ namespace GarmeDor.ClipboardCompanion
             Font controlFont = lstView.Font;
             // Each trackbar step adds a quarter point to the base size of 8.25. For example, a
             // value of 1 gives 8.25 points and a value of 5 gives 8.25 + 0.25 * 4 = 9.25 points.
-            controlFont = new Font(controlFont.FontFamily, 8.25f + 0.25f * (trackBarFilters.Value - 1));
-            lstView.Font = controlFont;
-            controlFont.Dispose();
+            lstView.Font = new Font(controlFont.FontFamily, 8.25f + 0.25f * (trackBarFilters.Value - 1));
+            // Only the font this handler set before is released; the first step replaces the
+            // font inherited from the parent, which stays in use there.
+            if (controlFont != lstView.Parent.Font)
+                controlFont.Dispose();
             controlFont = null;
         }
 
@@ -729,8 +731,9 @@ namespace GarmeDor.ClipboardCompanion
                             streamAudio = (System.IO.Stream)clipElement.DataElement;
 
                             byte[] byteData = new byte[streamAudio.Length];
-                            // The whole stream is read from its current position. FileMode.Create
-                            // overwrites any file with the same GUID.
+                            // The whole stream is read from its start, as it may have been played
+                            // before. FileMode.Create overwrites any file with the same GUID.
+                            streamAudio.Position = 0;
                             int bytesRead = streamAudio.Read(byteData, 0, (int)streamAudio.Length);
                             fileStream = new System.IO.FileStream(fullAudioPath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                             fileStream.Write(byteData, 0, byteData.Length);

@@ -245,6 +245,7 @@ namespace GarmeDor.ClipboardCompanion
                     {
                         this.error = objSerialization.error;
                         this.error.HandleError(true, false);
+                        saveFileDialog1.Dispose();
                         return;
                     }
                 }
@@ -337,6 +338,7 @@ namespace GarmeDor.ClipboardCompanion
                                     // FileMode.Create, so an existing file of the same name is
                                     // truncated.
                                     byte[] streamByteArray = new byte[stream.Length];
+                                    stream.Position = 0;
                                     int iBytesRead = stream.Read(streamByteArray, 0, (int)stream.Length);
 
                                     sw = new FileStream(strFilePath, FileMode.Create, FileAccess.Write);
@@ -346,6 +348,11 @@ namespace GarmeDor.ClipboardCompanion
                                 }
                                 catch (Exception expError)
                                 {
+                                }
+                                finally
+                                {
+                                    if (sw != null)
+                                        sw.Close();
                                 }
                             }
                             else if (clipboardElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_BINARY)
@@ -561,6 +568,7 @@ namespace GarmeDor.ClipboardCompanion
                                     stream = (Stream)clipboardElement.DataElement;
 
                                     byte[] streamByteArray = new byte[stream.Length];
+                                    stream.Position = 0;
                                     int iBytesRead = stream.Read(streamByteArray, 0, (int)stream.Length);
 
                                     sw = new FileStream(strFilePath, FileMode.Create, FileAccess.Write);
@@ -570,6 +578,11 @@ namespace GarmeDor.ClipboardCompanion
                                 }
                                 catch (Exception expError)
                                 {
+                                }
+                                finally
+                                {
+                                    if (sw != null)
+                                        sw.Close();
                                 }
                             }
                             else if (clipboardElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_BINARY)
@@ -668,7 +681,7 @@ namespace GarmeDor.ClipboardCompanion
                     // The support form exposes its failure through Error, the same way the other
                     // secondary forms report startup problems.
                     supportForm.Error.HandleError(true, false);
-
+                    supportForm.Dispose();
                     return;
                 }
                 supportForm.ShowDialog();

@@ -1061,6 +1061,10 @@ namespace GarmeDor.ClipboardCompanion
 					image.Save(fileName, pictFormat);
 				} // if
 			} // if
+			sfd.Dispose();
+			// The element's own bitmap stays; one read from its file is released with the file.
+			if (image != clipElement.DataElement)
+				image.Dispose();
 		} // SaveClipAsImage
 	} // frmMain
 } // GarmeDor.ClipboardCompanion

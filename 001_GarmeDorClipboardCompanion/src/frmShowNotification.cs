@@ -267,11 +267,13 @@ namespace GarmeDor.ClipboardCompanion
 
                     this.Width = 268;
                     this.Height = 137;
+                    pnlMiddle.Height = this.Height - 24 - 12;
 
                     // The panel can hold several controls left over from a clipboard-state view;
                     // clearing it makes room for the single reused control.
                     if (pnlMiddle.Controls.Count > 1)
-                        pnlMiddle.Controls.Clear();
+                        while (pnlMiddle.Controls.Count > 0)
+                            pnlMiddle.Controls[0].Dispose();
 
                     if (strWhat.Equals("TEXT"))
                         lblActionTaken.Text = "Trimmed " + strWhat + " element.";
@@ -346,13 +348,15 @@ namespace GarmeDor.ClipboardCompanion
             {
                 this.Width = 268;
                 this.Height = 137;
+                pnlMiddle.Height = this.Height - 24 - 12;
 
                 // Direct cast, so elements must be a single AppClipboardElement or null; a
                 // different type throws here.
                 AppClipboardElement objClipboardElement = (AppClipboardElement)elements;
 
                 if (pnlMiddle.Controls.Count > 1)
-                    pnlMiddle.Controls.Clear();
+                    while (pnlMiddle.Controls.Count > 0)
+                        pnlMiddle.Controls[0].Dispose();
 
                 // Last.
                 if (command == AppDefs.NOTIFIER_COMMANDS.CLIPBOARD_HISTORY_SELECTION_CHANGED)
@@ -432,8 +436,9 @@ namespace GarmeDor.ClipboardCompanion
                     else if (command == AppDefs.NOTIFIER_COMMANDS.SHOW_CURRENT_CLIPBOARD_STATE_APPENDED)
                         lblActionTaken.Text = "Clipboard State Append";
 
-                    // Clear all first.
-                    pnlMiddle.Controls.Clear();
+                    // Dispose all first; a disposed tile also leaves the panel.
+                    while (pnlMiddle.Controls.Count > 0)
+                        pnlMiddle.Controls[0].Dispose();
 
                     foreach (AppClipboardElement tmpObj in objClipboardElementArray)
                     {

@@ -554,6 +554,7 @@ namespace GarmeDor.ClipboardCompanion
             this.ucExit.SizeY = 53;
             this.ucExit.TabIndex = 0;
             this.ucExit.ToolTip = "Close";
+            this.ucExit.MouseMovedOver += new GarmeDor.PrimaryProjects.ucPanel.FunctionToHandleMouseMovedOver(this.ucExit_MouseMovedOver);
             this.ucExit.ClickedUp += new GarmeDor.PrimaryProjects.ucPanel.FunctionToHandle(this.ucExit_ClickedUp);
             // 
             // frmSupport

@@ -115,6 +115,9 @@ namespace GarmeDor.ClipboardCompanion
             // Only the family is carried over, so bold or italic on the current font is dropped.
             Font _newFont = new Font(_fontOriginal.FontFamily, (float)(8.25 + (trackBarText.Value - 1)));
             richTextBox.Font = _newFont;
+            // The font set by the step before is released; the inherited first font is not.
+            if (_fontOriginal != richTextBox.Parent.Font)
+                _fontOriginal.Dispose();
             AppCurrentContext.GetInstance().TextMagnification = trackBarText.Value;
         }
         #endregion

@@ -529,11 +529,11 @@ namespace GarmeDor.ClipboardCompanion.General
       /// The ARE_YOU_SURE_ entries in this list are Yes/No confirmation prompts rather than
       /// failures. Their _DETAILS string explains what Yes and No do.
       /// </summary>
-      public static int ERROR_GUI_ARE_YOU_SURE_YOU_WANT_TO_CLEAR_THE_CLIPBOARD_HISTORY             = 2024;
+      public static int ERROR_GUI_ARE_YOU_SURE_YOU_WANT_TO_CLEAR_THE_CLIPBOARD_HISTORY             = 2114;
       public static string ERROR_GUI_ARE_YOU_SURE_YOU_WANT_TO_CLEAR_THE_CLIPBOARD_HISTORY_DETAILS  = "Press \'Yes\' to remove all Clipboard History elements! Press \'No\' to leave them intact.";
       public static string ERROR_GUI_ARE_YOU_SURE_YOU_WANT_TO_CLEAR_THE_CLIPBOARD_HISTORY_TEXT     = "Are you sure you want to remove all elements from the Clipboard History?";
       
-      public static int ERROR_GUI_COULD_NOT_REMOVE_ALL_CLIPBOARD_HISTORY_ELEMENTS                  = 2024;
+      public static int ERROR_GUI_COULD_NOT_REMOVE_ALL_CLIPBOARD_HISTORY_ELEMENTS                  = 2115;
       public static string ERROR_GUI_COULD_NOT_REMOVE_ALL_CLIPBOARD_HISTORY_ELEMENTS_DETAILS       = "There was a problem trying to remove all elements from the Clipboard History section.";
       public static string ERROR_GUI_COULD_NOT_REMOVE_ALL_CLIPBOARD_HISTORY_ELEMENTS_TEXT          = "Could not remove the elements from the Clipboard History!";
       

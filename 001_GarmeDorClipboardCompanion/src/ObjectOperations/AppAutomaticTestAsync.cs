@@ -64,7 +64,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                     exc = exc1;
                 }
                 // TEST FIRST ONE
-                for (int i = 1; i <= AppDefs.AUTOMATIC_TEST_TEST_TIME_IN_SECONDS * 2; i++)
+                for (int i = 1; i <= AppDefs.AUTOMATIC_TEST_TEST_TIME_IN_SECONDS * 2 && _bIsRunning; i++)
                 {
                     try
                     {
@@ -84,13 +84,14 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                 // NEXT ONE
                 try
                 {
-                    // DOESNT MATTER IF THIS FAILS
-                    Clipboard.SetText(AppPrimaryDefs.APPLICATION_NAME + " - TESTING REGISTRATION TO CLIPBOARD EVENTS");
+                    // DOESNT MATTER IF THIS FAILS; a stopped test leaves the clipboard alone
+                    if (_bIsRunning)
+                        Clipboard.SetText(AppPrimaryDefs.APPLICATION_NAME + " - TESTING REGISTRATION TO CLIPBOARD EVENTS");
                 }
                 catch { }
                 // This wait lasts half as long as the first one, e.g. 10 seconds becomes 5, giving
                 // the clipboard-change notification time to arrive.
-                for (int i = 1; i <= AppDefs.AUTOMATIC_TEST_TEST_TIME_IN_SECONDS; i++)
+                for (int i = 1; i <= AppDefs.AUTOMATIC_TEST_TEST_TIME_IN_SECONDS && _bIsRunning; i++)
                 {
                     try
                     {
@@ -115,7 +116,8 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                 catch { }
                 try
                 {
-                    if (!_frmAutomaticTest.IsDisposed)
+                    // A stopped test has nothing to check.
+                    if (!_frmAutomaticTest.IsDisposed && _bIsRunning)
                         _frmAutomaticTest.Invoke(_frmAutomaticTest._dlgDelegateCheckNotificationsReceived, "CHECK");
                 }
                 catch { }

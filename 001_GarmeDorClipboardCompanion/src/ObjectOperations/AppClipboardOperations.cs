@@ -505,22 +505,28 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                 {
                     if (OpenClipboard(_frmMainHandle))
                     {
-                        IntPtr hg = GetClipboardData(m_cfHtml);
-                        IntPtr ptr1 = GlobalLock(hg);
-                        uint size = GlobalSize(hg);
-                        // GlobalSize can be larger than the stored data, so the string may end
-                        // with padding characters.
-                        byte[] data1 = new byte[size];
-                        System.Runtime.InteropServices.Marshal.Copy(ptr1, data1, 0, (int)size);
-                        // Data in this format is stored as UTF-8, not as the ANSI or UTF-16 used
-                        // by other text formats.
-                        string fragment = System.Text.Encoding.UTF8.GetString(data1);
-                        str = fragment;
-
-                        GlobalUnlock(hg);
-                        // The clipboard has to be closed, or other programs can't open it. This
-                        // line is only reached when nothing above it threw.
-                        CloseClipboard();
+                        IntPtr hg = IntPtr.Zero;
+                        try
+                        {
+                            hg = GetClipboardData(m_cfHtml);
+                            IntPtr ptr1 = GlobalLock(hg);
+                            uint size = GlobalSize(hg);
+                            // GlobalSize can be larger than the stored data, so the string may end
+                            // with padding characters.
+                            byte[] data1 = new byte[size];
+                            System.Runtime.InteropServices.Marshal.Copy(ptr1, data1, 0, (int)size);
+                            // Data in this format is stored as UTF-8, not as the ANSI or UTF-16 used
+                            // by other text formats.
+                            string fragment = System.Text.Encoding.UTF8.GetString(data1);
+                            str = fragment;
+                        }
+                        finally
+                        {
+                            GlobalUnlock(hg);
+                            // The clipboard has to be closed, or other programs can't open it, so
+                            // this runs even when the read above threw.
+                            CloseClipboard();
+                        }
                     }
                 }
             }

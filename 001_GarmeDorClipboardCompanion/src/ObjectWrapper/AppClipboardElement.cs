@@ -159,7 +159,8 @@ namespace GarmeDor.ClipboardCompanion.ObjectWrapper
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Equal items share their CLASS_GUID, so they give the same hash code.
+            return _sCLASS_GUID != null ? _sCLASS_GUID.GetHashCode() : base.GetHashCode();
         }
 
         public override string ToString()

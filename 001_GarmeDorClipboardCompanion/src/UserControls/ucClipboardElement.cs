@@ -34,11 +34,11 @@ namespace GarmeDor.ClipboardCompanion.UserControls
 
         public override bool Equals(object obj)
         {
-            // Two tiles are equal only when their GUID text matches. The guid field stays unset
-            // until RefreshProperties or the GUID setter assigns it.
+            // Two tiles are equal when their GUID text matches. The guid field stays unset until
+            // RefreshProperties or the GUID setter assigns it; until then a tile equals only itself.
             if (obj == null) return base.Equals(obj);
-            else if (obj is ucClipboardElement && guid.ToString().Equals(((ucClipboardElement) obj).GUID.ToString())) return true;
-            else return false;
+            else if (obj is ucClipboardElement && guid != null && guid.Equals(((ucClipboardElement) obj).GUID)) return true;
+            else return base.Equals(obj);
         }
 
         private void ucClipboardElement_Resize(object sender, EventArgs e)
@@ -162,8 +162,9 @@ namespace GarmeDor.ClipboardCompanion.UserControls
                                     AppCurrentContext.GetInstance().Folder_Path_For_Images,
                                     _appClipboardElement.CLASS_GUID + AppDefs.EXTENSION_IMAGE_FILE);
                                 // Image.FromFile keeps the file open for as long as the image
-                                // lives.
-                                image = Image.FromFile(sFilePath);
+                                // lives, so a copy is kept and the file is released at once.
+                                using (Image fromFile = Image.FromFile(sFilePath))
+                                    image = new Bitmap(fromFile);
                             }
                             catch (Exception ex)
                             {
@@ -190,7 +191,8 @@ namespace GarmeDor.ClipboardCompanion.UserControls
                             }
                             else
                             {
-                                if (image.Width > image.Height)
+                                // The side that overflows the box the most decides.
+                                if (image.Width * pictureBox.Height > image.Height * pictureBox.Width)
                                 {
                                     if (image.Width > pictureBox.Width)
                                     {
@@ -224,6 +226,10 @@ namespace GarmeDor.ClipboardCompanion.UserControls
                             lblInfo3.Text = "Size : " + _appClipboardElement.DataElementLength;
                             // This shows the image's own size, not the size after scaling.
                             lblInfo4.Text = "W x H : " + image.Width + " x " + image.Height;
+                            // A scaled copy is shown, so an image read here for the tile alone is
+                            // released.
+                            if (img != image && _appClipboardElement.DataElement == null)
+                                image.Dispose();
                         }
                     }
                     else if (_appClipboardElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_TEXT)

@@ -204,6 +204,7 @@ namespace GarmeDor.ClipboardCompanion.UserControls
 			set
 			{
 				this._sToolTip = value;
+				this.toolTip1.SetToolTip(this.pictureBox1,this._sToolTip);
 			}
 		}
 
@@ -247,6 +248,7 @@ namespace GarmeDor.ClipboardCompanion.UserControls
 			set
 			{
 				this._iImageIndexActive = value;
+				this.activeImage = imgList.Images[value];
 			}
 		}
 		/// <summary>
@@ -261,6 +263,7 @@ namespace GarmeDor.ClipboardCompanion.UserControls
 			set
 			{
 				this._iImageIndexInactive = value;
+				this.inactiveImage = imgList.Images[value];
 			}
 		}
 		/// <summary>
@@ -356,8 +359,8 @@ namespace GarmeDor.ClipboardCompanion.UserControls
 			this.Controls.Add(this.pnlUcMain);
 			this.Name = "ucPictureCommand";
 			this.Size = new System.Drawing.Size(24, 24);
-			this.Click += new System.EventHandler(this.pictureBox1_Click);
-			this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseClick);
+			this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
+			this.pictureBox1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseClick);
 			this.Resize += new System.EventHandler(this.ucPictureCommand_Resize);
 			this.pnlUcMain.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
