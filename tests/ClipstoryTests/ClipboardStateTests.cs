@@ -1,8 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GarmeDor.ClipboardCompanion;
+using GarmeDor.ClipboardCompanion.General;
 using GarmeDor.ClipboardCompanion.UserControls;
 using Xunit;
 
@@ -39,6 +41,24 @@ namespace ClipstoryTests
                 TestUi.Answering(TestUi.Find<Button>(main, "btnClearClipboard").PerformClick, TestUi.Press("Yes"));
                 Assert.Empty(StateTexts(main));
                 Assert.Equal(string.Empty, TestUi.ReadClipboard());
+            });
+        }
+
+        [Fact]
+        public void TheNotificationShowsTheClipboardStateAndReleasesTheTilesItShowedBefore()
+        {
+            TestUi.WithMainWindow(main =>
+            {
+                string text = PutOnTheClipboard(main);
+                Form notification = (Form)typeof(frmMain).GetField("_frmShowNotification", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                Panel middle = TestUi.Find<Panel>(notification, "pnlMiddle");
+                main.WarnTheUserClipboardHistorySelectionHasChanged(null, AppDefs.NOTIFIER_COMMANDS.SHOW_CURRENT_CLIPBOARD_STATE);
+                ucClipboardElement[] shown = middle.Controls.OfType<ucClipboardElement>().ToArray();
+                Assert.Equal(new[] { text }, shown.Select(tile => tile.ClipboardElement.ClipboardText));
+
+                main.WarnTheUserClipboardHistorySelectionHasChanged(null, AppDefs.NOTIFIER_COMMANDS.SHOW_CURRENT_CLIPBOARD_STATE);
+                Assert.True(shown.Single().IsDisposed);
+                Assert.Single(middle.Controls);
             });
         }
 

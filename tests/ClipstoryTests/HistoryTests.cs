@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GarmeDor.ClipboardCompanion;
 using GarmeDor.ClipboardCompanion.General;
+using GarmeDor.ClipboardCompanion.ObjectOperations;
 using GarmeDor.ClipboardCompanion.ObjectWrapper;
 using GarmeDor.PrimaryProjects;
 using Xunit;
@@ -41,6 +42,17 @@ namespace ClipstoryTests
                 Assert.Equal("14 characters", TestUi.Find<Label>(main, "txtTextInfoSize").Text);
                 Assert.Equal("its description", TestUi.Find<RichTextBox>(main, "txtInfoCommonDescription").Text);
                 Assert.Equal("its key", TestUi.Find<RichTextBox>(main, "txtInfoCommonKey").Text);
+
+                // A panorama larger than the box both ways is fitted by its width.
+                AppClipboardElement panorama;
+                System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(4000, 700);
+                AppClipboardOperations.BuildBitmapObject(bitmap, out panorama, new string[0]);
+                bitmap.Save(Path.Combine(AppCurrentContext.GetInstance().Folder_Path_For_Images, panorama.CLASS_GUID + AppDefs.EXTENSION_IMAGE_FILE));
+                main.GetClipboardElement(panorama);
+                TestUi.SelectHistoryRows(main, 0);
+                PictureBox box = TestUi.Find<PictureBox>(TestUi.Find<frmImageViewer>(main, "frmImageViewer"), "pictureBox");
+                Assert.InRange(box.BackgroundImage.Width, box.Width / 2, box.Width);
+                Assert.InRange(box.BackgroundImage.Height, 1, box.Height);
             });
         }
 
@@ -144,6 +156,18 @@ namespace ClipstoryTests
 
                 Assert.Equal("the clip to save", File.ReadAllText(textFile));
                 Assert.Equal("the clip to save", main.LoadClipboardClipElements(true, clipFile).Single().ClipboardText);
+
+                // A sound kept only in memory is saved whole each time.
+                byte[] sound = Enumerable.Range(1, 100).Select(i => (byte)i).ToArray();
+                AppClipboardElement audio;
+                AppClipboardOperations.BuildAudioStream(new MemoryStream(sound), out audio, new string[0]);
+                main.GetClipboardElement(audio);
+                TestUi.SelectHistoryRows(main, 0);
+                foreach (string waveFile in new[] { TestUi.TempFile(".wav"), TestUi.TempFile(".wav") })
+                {
+                    TestUi.Answering(() => TestUi.ClickContextMenu(main.LstViewHistory, "saveClipAsWaveFileToolStripMenuItem"), TestUi.ChooseFile(waveFile));
+                    Assert.Equal(sound, File.ReadAllBytes(waveFile));
+                }
             });
         }
     }

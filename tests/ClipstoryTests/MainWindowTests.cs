@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GarmeDor.ClipboardCompanion;
 using GarmeDor.ClipboardCompanion.General;
@@ -117,7 +118,7 @@ namespace ClipstoryTests
         }
 
         [Fact]
-        public void RemovingTheLastListenerSelectsTheRowAboveAndTheNextClipEntersTheHistory()
+        public void RemovingTheLastListenerSelectsTheRowAboveTheNextClipEntersTheHistoryAndTheSliderResizesTheList()
         {
             using (frmMain main = TestUi.NewMainWindow())
             {
@@ -142,6 +143,12 @@ namespace ClipstoryTests
                     answer.Dispose();
                     Assert.False(errorShown);
                     Assert.Equal("after the removal", TestUi.HistoryTexts(main)[0]);
+
+                    TrackBar slider = TestUi.Find<TrackBar>(main, "trackBarFilters");
+                    slider.Value = 5;
+                    typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(slider, new object[] { EventArgs.Empty });
+                    Assert.Equal(9.25f, main.LstView.Font.Size);
+                    Assert.True(main.LstView.Font.Height > 0);
                 }
                 finally
                 {
