@@ -406,12 +406,16 @@ namespace GarmeDor.ClipboardCompanion
                             AppClipboardElement clipEl = ucClip.ClipboardElement;
                             // The payload references are dropped before disposal so that large
                             // text, image or binary content is not held by the element after its
-                            // control is gone.
-                            clipEl.ClipboardText = null;
-                            clipEl.DataElement = null;
-                            clipEl.DataElementBase64 = null;
-                            clipEl.UserDescription = null;
-                            clipEl.UserKey = null;
+                            // control is gone. An element that was added to the history keeps
+                            // its payload there.
+                            if (!clipboardRawHistoryElements.Contains(clipEl))
+                            {
+                                clipEl.ClipboardText = null;
+                                clipEl.DataElement = null;
+                                clipEl.DataElementBase64 = null;
+                                clipEl.UserDescription = null;
+                                clipEl.UserKey = null;
+                            }
                             clipEl = null;
                             ucClip = null;
 
@@ -428,11 +432,14 @@ namespace GarmeDor.ClipboardCompanion
                         {
                             ucClipboardElement ucClip = ucClipNext;
                             AppClipboardElement clipEl = ucClip.ClipboardElement;
-                            clipEl.ClipboardText = null;
-                            clipEl.DataElement = null;
-                            clipEl.DataElementBase64 = null;
-                            clipEl.UserDescription = null;
-                            clipEl.UserKey = null;
+                            if (!clipboardRawHistoryElements.Contains(clipEl))
+                            {
+                                clipEl.ClipboardText = null;
+                                clipEl.DataElement = null;
+                                clipEl.DataElementBase64 = null;
+                                clipEl.UserDescription = null;
+                                clipEl.UserKey = null;
+                            }
                             clipEl = null;
                             ucClip.Dispose();
                         }

@@ -1,10 +1,13 @@
 using System;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GarmeDor.ClipboardCompanion;
 using GarmeDor.ClipboardCompanion.General;
+using GarmeDor.ClipboardCompanion.ObjectWrapper;
 using GarmeDor.ClipboardCompanion.UserControls;
 using Xunit;
 
@@ -59,6 +62,31 @@ namespace ClipstoryTests
                 main.WarnTheUserClipboardHistorySelectionHasChanged(null, AppDefs.NOTIFIER_COMMANDS.SHOW_CURRENT_CLIPBOARD_STATE);
                 Assert.True(shown.Single().IsDisposed);
                 Assert.Single(middle.Controls);
+            });
+        }
+
+        [Fact]
+        public void AClipAddedFromTheStateToTheHistoryKeepsItsTextWhenTheClipboardChanges()
+        {
+            TestUi.WithMainWindow(main =>
+            {
+                string text = PutOnTheClipboard(main);
+                Panel state = TestUi.Find<Panel>(main, "pnlClipboardState");
+                // The state strip lies below the test screen's edge until the window moves up.
+                main.Top -= state.PointToScreen(Point.Empty).Y + state.Height - Screen.PrimaryScreen.Bounds.Height;
+                TestUi.WaitFor(() => false, 1);
+                ucClipboardElement tile = state.Controls.OfType<ucClipboardElement>().Single();
+                Point point = tile.PointToScreen(new Point(tile.Width / 2, tile.Height / 2));
+                Process.Start("xdotool", "mousemove " + point.X + " " + point.Y + " click 3").WaitForExit();
+                Assert.True(TestUi.WaitFor(() => tile.ContextMenuStrip.Visible));
+                tile.ContextMenuStrip.Items["addToClipboardHistoryToolStripMenuItem"].PerformClick();
+                tile.ContextMenuStrip.Close();
+                AppClipboardElement added = (AppClipboardElement)main.LstViewHistory.Items[0].Tag;
+                Assert.Equal(text, added.ClipboardText);
+
+                TestUi.SetClipboard("the next clip");
+                Assert.True(TestUi.WaitFor(() => StateTexts(main).SequenceEqual(new[] { "the next clip" })));
+                Assert.Equal(text, added.ClipboardText);
             });
         }
 
