@@ -375,6 +375,22 @@ namespace GarmeDor.ClipboardCompanion
                 error.HandleError(true, false);
             }
         }
+
+        /// <summary>
+        /// Drops the payload of a clipboard state element whose tile goes away. An element that was
+        /// added to the history keeps its payload there.
+        /// </summary>
+        private void ReleaseClipboardStateElement(AppClipboardElement clipEl)
+        {
+            if (clipboardRawHistoryElements.Contains(clipEl))
+                return;
+            clipEl.ClipboardText = null;
+            clipEl.DataElement = null;
+            clipEl.DataElementBase64 = null;
+            clipEl.UserDescription = null;
+            clipEl.UserKey = null;
+        }
+
         //field used to ensure excluve access
         private int usingPopulate = 0;
         public void PopulateCurrentStateOfClipboard()
@@ -406,16 +422,8 @@ namespace GarmeDor.ClipboardCompanion
                             AppClipboardElement clipEl = ucClip.ClipboardElement;
                             // The payload references are dropped before disposal so that large
                             // text, image or binary content is not held by the element after its
-                            // control is gone. An element that was added to the history keeps
-                            // its payload there.
-                            if (!clipboardRawHistoryElements.Contains(clipEl))
-                            {
-                                clipEl.ClipboardText = null;
-                                clipEl.DataElement = null;
-                                clipEl.DataElementBase64 = null;
-                                clipEl.UserDescription = null;
-                                clipEl.UserKey = null;
-                            }
+                            // control is gone.
+                            ReleaseClipboardStateElement(clipEl);
                             clipEl = null;
                             ucClip = null;
 
@@ -432,14 +440,7 @@ namespace GarmeDor.ClipboardCompanion
                         {
                             ucClipboardElement ucClip = ucClipNext;
                             AppClipboardElement clipEl = ucClip.ClipboardElement;
-                            if (!clipboardRawHistoryElements.Contains(clipEl))
-                            {
-                                clipEl.ClipboardText = null;
-                                clipEl.DataElement = null;
-                                clipEl.DataElementBase64 = null;
-                                clipEl.UserDescription = null;
-                                clipEl.UserKey = null;
-                            }
+                            ReleaseClipboardStateElement(clipEl);
                             clipEl = null;
                             ucClip.Dispose();
                         }

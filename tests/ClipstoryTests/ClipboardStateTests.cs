@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -76,11 +75,7 @@ namespace ClipstoryTests
                 main.Top -= state.PointToScreen(Point.Empty).Y + state.Height - Screen.PrimaryScreen.Bounds.Height;
                 TestUi.WaitFor(() => false, 1);
                 ucClipboardElement tile = state.Controls.OfType<ucClipboardElement>().Single();
-                Point point = tile.PointToScreen(new Point(tile.Width / 2, tile.Height / 2));
-                Process.Start("xdotool", "mousemove " + point.X + " " + point.Y + " click 3").WaitForExit();
-                Assert.True(TestUi.WaitFor(() => tile.ContextMenuStrip.Visible));
-                tile.ContextMenuStrip.Items["addToClipboardHistoryToolStripMenuItem"].PerformClick();
-                tile.ContextMenuStrip.Close();
+                TestUi.ClickContextMenu(tile, new Point(tile.Width / 2, tile.Height / 2), "addToClipboardHistoryToolStripMenuItem");
                 AppClipboardElement added = (AppClipboardElement)main.LstViewHistory.Items[0].Tag;
                 Assert.Equal(text, added.ClipboardText);
 

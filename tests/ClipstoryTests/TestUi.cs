@@ -141,14 +141,27 @@ namespace ClipstoryTests
         {
             int[] selected = list.SelectedIndices.Cast<int>().ToArray();
             Rectangle row = list.Items[selected[0]].Bounds;
-            Point point = list.PointToScreen(new Point(row.X + row.Width / 2, row.Y + row.Height / 2));
+            ClickContextMenu(list, new Point(row.X + row.Width / 2, row.Y + row.Height / 2), itemName, () =>
+            {
+                list.SelectedItems.Clear();
+                foreach (int index in selected)
+                    list.Items[index].Selected = true;
+            });
+        }
+
+        /// <summary>
+        /// Opens the control's context menu with a right click at that point of the control, runs
+        /// whileOpen if given, and clicks the menu item of that name.
+        /// </summary>
+        public static void ClickContextMenu(Control control, Point at, string itemName, Action whileOpen = null)
+        {
+            Point point = control.PointToScreen(at);
             Process.Start("xdotool", "mousemove " + point.X + " " + point.Y + " click 3").WaitForExit();
-            Assert.True(WaitFor(() => list.ContextMenuStrip.Visible));
-            list.SelectedItems.Clear();
-            foreach (int index in selected)
-                list.Items[index].Selected = true;
-            MenuItem(list.ContextMenuStrip.Items, itemName).PerformClick();
-            list.ContextMenuStrip.Close();
+            Assert.True(WaitFor(() => control.ContextMenuStrip.Visible));
+            if (whileOpen != null)
+                whileOpen();
+            MenuItem(control.ContextMenuStrip.Items, itemName).PerformClick();
+            control.ContextMenuStrip.Close();
         }
 
         private static ToolStripItem MenuItem(ToolStripItemCollection items, string name)
