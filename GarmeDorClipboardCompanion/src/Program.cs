@@ -1049,9 +1049,9 @@ namespace GarmeDor.ClipboardCompanion
                         }
 
                         // Initialize Context
-                        if (tmpSetting.Contains(AppDefs.FILES_CLIPBOARD_PATTERN_ITEMS_KEYS_BINARTYNEXTNUMBER))
+                        if (tmpSetting.Contains(AppDefs.FILES_CLIPBOARD_PATTERN_ITEMS_KEYS_BINARYNEXTNUMBER))
                         {
-                            Object tmpO = tmpSetting[AppDefs.FILES_CLIPBOARD_PATTERN_ITEMS_KEYS_BINARTYNEXTNUMBER];
+                            Object tmpO = tmpSetting[AppDefs.FILES_CLIPBOARD_PATTERN_ITEMS_KEYS_BINARYNEXTNUMBER];
                             AppCurrentContext.GetInstance().BinaryNextNumber = Convert.ToInt32(tmpO);
                         }
 

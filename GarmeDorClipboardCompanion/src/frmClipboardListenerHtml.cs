@@ -97,7 +97,7 @@ namespace GarmeDor.ClipboardCompanion
             if (_lstViewItem == null)
             {
                 AppListViewOperations listViewOps = new AppListViewOperations();
-                if (!listViewOps.PopulateListViewWithListner(_lstView, listener))
+                if (!listViewOps.PopulateListViewWithListener(_lstView, listener))
                 {
                     listViewOps.Error.HandleError(true, false);
                     return;

@@ -103,7 +103,7 @@ namespace GarmeDor.ClipboardCompanion
             if (_lstViewItem == null)
             {
                 AppListViewOperations listViewOps = new AppListViewOperations();
-                if (!listViewOps.PopulateListViewWithListner(_lstView, listener))
+                if (!listViewOps.PopulateListViewWithListener(_lstView, listener))
                 {
                     listViewOps.Error.HandleError(true, false);
                     return;

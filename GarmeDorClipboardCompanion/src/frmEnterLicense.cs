@@ -311,7 +311,7 @@ namespace GarmeDor.ClipboardCompanion {
 				
 				// This starts the shell's default handler for the value, normally the browser.
 				// Failures to launch are reported instead of being thrown.
-				System.Diagnostics.Process.Start(AppDefs.A_R_W_P); 
+				System.Diagnostics.Process.Start(AppDefs.APPLICATION_REGISTER_WEB_PAGE); 
 
 			} catch (Exception ex) {
 				error = new AppError(AppDefs.ERROR_GUI_COULD_NOT_START_BROWSER_PROCESS,

@@ -58,7 +58,7 @@ namespace GarmeDor.ClipboardCompanion
         {
             try
             {
-                switch ((int)message.Msg)
+                switch (message.Msg)
                 {
                     case Win32.WM_DRAWCLIPBOARD:
                         {
@@ -436,9 +436,8 @@ namespace GarmeDor.ClipboardCompanion
                         pnlClipboardState.Controls.Clear();
                         
                         //Empty current clipboard ucs
-                        foreach (ucClipboardElement ucClipNext in currentClipboardUCs)
+                        foreach (ucClipboardElement ucClip in currentClipboardUCs)
                         {
-                            ucClipboardElement ucClip = ucClipNext;
                             AppClipboardElement clipEl = ucClip.ClipboardElement;
                             ReleaseClipboardStateElement(clipEl);
                             clipEl = null;
@@ -460,7 +459,7 @@ namespace GarmeDor.ClipboardCompanion
                             lstClipEls.Add(AppDefs.CLIPBOARDELEMENT.CLIPBOARD_BITMAP);
                             lstClipEls.Add(AppDefs.CLIPBOARDELEMENT.CLIPBOARD_FILEDROP);
                             lstClipEls.Add(AppDefs.CLIPBOARDELEMENT.CLIPBOARD_TEXT);
-                            bool bAClipboardTypeIsOfBeingHandled = false;
+                            bool bAClipboardTypeIsBeingHandled = false;
                             // bTextOrHtml chooses the HTML builder over the plain text builder.
                             // sTextFromHtml carries the plain Unicode text that accompanies the
                             // HTML.
@@ -489,7 +488,7 @@ namespace GarmeDor.ClipboardCompanion
                                             // sits alongside the HTML. HTML with no Unicode text
                                             // yields no element, because the add below also
                                             // requires this flag.
-                                            bAClipboardTypeIsOfBeingHandled = true;
+                                            bAClipboardTypeIsBeingHandled = true;
                                             sTextFromHtml = Clipboard.GetText();
                                         }
                                         // Html Data
@@ -510,7 +509,7 @@ namespace GarmeDor.ClipboardCompanion
                                     {
                                         if (iData.GetDataPresent(DataFormats.UnicodeText))
                                         {
-                                            bAClipboardTypeIsOfBeingHandled = true;
+                                            bAClipboardTypeIsBeingHandled = true;
                                             text = Clipboard.GetText();
                                         }
                                     }
@@ -519,7 +518,7 @@ namespace GarmeDor.ClipboardCompanion
                                 {
                                     if (iData.GetDataPresent(DataFormats.Bitmap))
                                     {
-                                        bAClipboardTypeIsOfBeingHandled = true;
+                                        bAClipboardTypeIsBeingHandled = true;
                                         image = (Bitmap)iData.GetData(DataFormats.Bitmap);
                                     }
                                 }
@@ -527,7 +526,7 @@ namespace GarmeDor.ClipboardCompanion
                                 {
                                     if (iData.GetDataPresent(DataFormats.WaveAudio))
                                     {
-                                        bAClipboardTypeIsOfBeingHandled = true;
+                                        bAClipboardTypeIsBeingHandled = true;
                                         stream = (Stream)iData.GetData(DataFormats.WaveAudio);
                                     }
                                 }
@@ -535,22 +534,22 @@ namespace GarmeDor.ClipboardCompanion
                                 {
                                     if (iData.GetDataPresent(DataFormats.FileDrop))
                                     {
-                                        bAClipboardTypeIsOfBeingHandled = true;
+                                        bAClipboardTypeIsBeingHandled = true;
                                         dropFiles = (string[])iData.GetData(DataFormats.FileDrop);
                                     }
                                 }
-                                AppClipboardElement clipboardELement = null;
+                                AppClipboardElement clipboardElement = null;
                                 if (clipElement.Equals(AppDefs.CLIPBOARDELEMENT.CLIPBOARD_TEXT))
                                 {
                                     if (text != null)
                                     {
                                         if (bTextOrHtml)
                                         {
-                                            AppClipboardOperations.BuiltHtmlObject(sTextFromHtml, text, out clipboardELement, SupportedFormats);
+                                            AppClipboardOperations.BuildHtmlObject(sTextFromHtml, text, out clipboardElement, SupportedFormats);
                                         }
                                         else
                                         {
-                                            AppClipboardOperations.BuiltTextObject(text, out clipboardELement, SupportedFormats);
+                                            AppClipboardOperations.BuildTextObject(text, out clipboardElement, SupportedFormats);
                                         }
                                     }
                                 }
@@ -558,31 +557,31 @@ namespace GarmeDor.ClipboardCompanion
                                 {
                                     if (image != null)
                                     {
-                                        AppClipboardOperations.BuildBitmapObject(image, out clipboardELement, SupportedFormats);
+                                        AppClipboardOperations.BuildBitmapObject(image, out clipboardElement, SupportedFormats);
                                     }
                                 }
                                 else if (clipElement.Equals(AppDefs.CLIPBOARDELEMENT.CLIPBOARD_AUDIO))
                                 {
                                     if (stream != null)
                                     {
-                                        AppClipboardOperations.BuildAudioStream(stream, out clipboardELement, SupportedFormats);
+                                        AppClipboardOperations.BuildAudioStream(stream, out clipboardElement, SupportedFormats);
                                     }
                                 }
                                 else if (clipElement.Equals(AppDefs.CLIPBOARDELEMENT.CLIPBOARD_FILEDROP))
                                 {
                                     if (dropFiles != null)
                                     {
-                                        AppClipboardOperations.BuildFileDropsObject(dropFiles, out clipboardELement, SupportedFormats);
+                                        AppClipboardOperations.BuildFileDropsObject(dropFiles, out clipboardElement, SupportedFormats);
                                     }
                                 }
                                 // An element is kept only if its builder produced one and at least
                                 // one known format has been seen so far. The flag is shared across
                                 // iterations, so it is not tied to this iteration alone.
-                                if (clipboardELement != null && bAClipboardTypeIsOfBeingHandled)
-                                    lstClipboardElements.Add(clipboardELement);
+                                if (clipboardElement != null && bAClipboardTypeIsBeingHandled)
+                                    lstClipboardElements.Add(clipboardElement);
                             }
                             // Add a binary object only if none of the above objects has been dragged
-                            if (!bAClipboardTypeIsOfBeingHandled)
+                            if (!bAClipboardTypeIsBeingHandled)
                             {
                                 string[] SupportedFormats = iData.GetFormats();
                                 List<string> supportList = new List<string>();
@@ -608,13 +607,11 @@ namespace GarmeDor.ClipboardCompanion
                                     long len = 0;
                                     foreach (string s in supportList)
                                     {
-                                        string str = s;
                                         objs[cnt] = new AppGenericObject();
-                                        objs[cnt].Object1 = str;
+                                        objs[cnt].Object1 = s;
                                         Boolean bAutoSerializable = false;
-                                        bAutoSerializable = false;
                                         if (!bAutoSerializable)
-                                            objs[cnt].Object2 = iData.GetData(str);
+                                            objs[cnt].Object2 = iData.GetData(s);
                                         // len is a running total across all formats, and each
                                         // object's Object3 records the total up to and including
                                         // that object. For example, a 10-byte array followed by a
@@ -648,7 +645,7 @@ namespace GarmeDor.ClipboardCompanion
                                     //Send the Binary objects for conversion
                                     if (len > 0)
                                     {
-                                        AppClipboardElement clipboardELement = null;
+                                        AppClipboardElement clipboardElement = null;
                                         // SupportedFormats is rebuilt from the filtered list, so
                                         // it matches objs index for index, with the metafile
                                         // formats excluded.
@@ -656,14 +653,13 @@ namespace GarmeDor.ClipboardCompanion
                                         int j = -1;
                                         foreach (string s in supportList)
                                         {
-                                            string str = s;
                                             j++;
-                                            SupportedFormats[j] = str;
+                                            SupportedFormats[j] = s;
                                         }
                                         //Convert everything to a binary stream
-                                        AppClipboardOperations.BuildBinaryStream(objs, len, out clipboardELement, SupportedFormats);
-                                        if (clipboardELement != null)
-                                            lstClipboardElements.Add(clipboardELement);
+                                        AppClipboardOperations.BuildBinaryStream(objs, len, out clipboardElement, SupportedFormats);
+                                        if (clipboardElement != null)
+                                            lstClipboardElements.Add(clipboardElement);
                                     }
                                 }
                             }
@@ -675,15 +671,14 @@ namespace GarmeDor.ClipboardCompanion
                                 if (cuc.Left + cuc.Width > clipLeftPosition)
                                     clipLeftPosition = cuc.Left + cuc.Width;
                             }
-                            foreach (AppClipboardElement clipboardElementNext in lstClipboardElements)
+                            foreach (AppClipboardElement clipboardElement in lstClipboardElements)
                             {
-                                AppClipboardElement clipboardElement = clipboardElementNext;
                                 if (clipboardElement != null)
                                 {
                                     // A binary element is skipped whenever a known type was
                                     // handled. This keeps the raw capture from showing next to the
                                     // typed ones.
-                                    if (clipboardElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_BINARY && bAClipboardTypeIsOfBeingHandled)
+                                    if (clipboardElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_BINARY && bAClipboardTypeIsBeingHandled)
                                     {
                                         continue;
                                     }
@@ -707,12 +702,12 @@ namespace GarmeDor.ClipboardCompanion
                                     cucComponent.ClickedUpSave += new ucClipboardElement.FunctionToHandle(this.SaveClipboardElementPreHandler);
                                     cucComponent.ContextMenuStrip = ctxMenuClipboardState;
                                     currentClipboardUCs.Add(cucComponent);
-                                    // Long labels get a tooltip showing the first 150 characters
-                                    // and a pointer to the View button. Substring assumes the text
-                                    // has at least 150 characters.
+                                    // Long labels get a tooltip showing the first
+                                    // CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS characters and a pointer
+                                    // to the View button.
                                     if (cucComponent.LblText.Text.Length > AppDefs.CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS)
                                     {
-                                        toolTip1.SetToolTip(cucComponent.LblText, cucComponent.LblText.Text.Substring(0, 150) + "..." + AppDefs.NEWLINE + "Press the View button to see the full content.");
+                                        toolTip1.SetToolTip(cucComponent.LblText, cucComponent.LblText.Text.Substring(0, AppDefs.CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS) + "..." + AppDefs.NEWLINE + "Press the View button to see the full content.");
                                     }
                                     pnlClipboardState.Controls.Add(cucComponent);
                                 }

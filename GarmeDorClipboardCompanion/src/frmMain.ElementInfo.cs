@@ -668,10 +668,10 @@ namespace GarmeDor.ClipboardCompanion
             }
             catch (Exception ex)
             {
-                error = new AppError(AppDefs.ERROR_GUI_COULD_NOT_CLER_SEARCH_RESULTS,
-                                        AppDefs.ERROR_GUI_COULD_NOT_CLER_SEARCH_RESULTS_DETAILS,
+                error = new AppError(AppDefs.ERROR_GUI_COULD_NOT_CLEAR_SEARCH_RESULTS,
+                                        AppDefs.ERROR_GUI_COULD_NOT_CLEAR_SEARCH_RESULTS_DETAILS,
                                         ex.StackTrace + " " + ex.Message,
-                                        AppDefs.ERROR_GUI_COULD_NOT_CLER_SEARCH_RESULTS_TEXT);
+                                        AppDefs.ERROR_GUI_COULD_NOT_CLEAR_SEARCH_RESULTS_TEXT);
                 error.HandleError(true, false);
                 return;
             }

@@ -181,7 +181,7 @@ namespace GarmeDor.ClipboardCompanion
                                 // Every listener is tried even after one fails. One failure is
                                 // enough to show the partial-load message, while the listeners
                                 // that did load stay in the list.
-                                bPopulated = objListViewOperations.PopulateListViewWithListner(lstView, obj);
+                                bPopulated = objListViewOperations.PopulateListViewWithListener(lstView, obj);
                                 if (!bPopulated)
                                 {
                                     bGlobalSuccess = bPopulated;
@@ -193,9 +193,9 @@ namespace GarmeDor.ClipboardCompanion
                         // number of listeners that failed.
                         if (!bGlobalSuccess)
                         {
-                            this.error = new GarmeDor.PrimaryProjects.AppError(GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS,
-                                    GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS_DETAILS, GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS_DETAILS,
-                                    GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS_TEXT);
+                            this.error = new GarmeDor.PrimaryProjects.AppError(GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS,
+                                    GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS_DETAILS, GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS_DETAILS,
+                                    GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS_TEXT);
                             this.error.HandleError(true, false);
                         }
                     }
@@ -206,9 +206,9 @@ namespace GarmeDor.ClipboardCompanion
             }
             catch (Exception expError)
             {
-                this.error = new GarmeDor.PrimaryProjects.AppError(GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAd_CLIPBOARD_LISTENERS,
-                    GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAd_CLIPBOARD_LISTENERS_DETAILS, expError.StackTrace + " " + expError.Message,
-                    GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAd_CLIPBOARD_LISTENERS_TEXT);
+                this.error = new GarmeDor.PrimaryProjects.AppError(GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAD_CLIPBOARD_LISTENERS,
+                    GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAD_CLIPBOARD_LISTENERS_DETAILS, expError.StackTrace + " " + expError.Message,
+                    GarmeDor.ClipboardCompanion.General.AppDefs.ERROR_GUI_COULD_NOT_LOAD_CLIPBOARD_LISTENERS_TEXT);
                 this.error.HandleError(true, false);
             }
 
@@ -308,12 +308,11 @@ namespace GarmeDor.ClipboardCompanion
                                 try
                                 {
                                     Bitmap bmpImage = (Bitmap)clipboardElement.DataElement;
-                                    Image imgImage = (Image)bmpImage;
 
                                     // The image is always written in BMP format, whatever the
                                     // extension constant says.
                                     System.Drawing.Imaging.ImageFormat imgfmtOutPut = System.Drawing.Imaging.ImageFormat.Bmp;
-                                     imgImage.Save(strFilePath, imgfmtOutPut);
+                                    bmpImage.Save(strFilePath, imgfmtOutPut);
                                 }
                                 catch (Exception expError)
                                 {
@@ -428,13 +427,11 @@ namespace GarmeDor.ClipboardCompanion
 
                         AppClipboardElement clipElement = null;
 
-                        AppClipboardElement element;
                         // Only the first binary element is used. Once one is found, the whole
                         // clipboard content comes from its stored format/data pairs, and every
                         // other loaded element, binary or not, is left out.
-                        foreach (AppClipboardElement el in clipboardElementsList)
+                        foreach (AppClipboardElement element in clipboardElementsList)
                         {
-                            element = el;
                             if (element.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_BINARY)
                             {
                                 clipElement = element;
@@ -450,8 +447,7 @@ namespace GarmeDor.ClipboardCompanion
                             // one DataObject, so all formats appear on the clipboard together.
                             foreach (AppClipboardElement clipboardElement in clipboardElementsList)
                             {
-                                element = clipboardElement;
-                                objOperations.AppendToClipboardState(this.clipboardInfo, element, dtObjectAggregator);
+                                objOperations.AppendToClipboardState(this.clipboardInfo, clipboardElement, dtObjectAggregator);
                             }
                         }
                         else
@@ -547,10 +543,9 @@ namespace GarmeDor.ClipboardCompanion
                                 try
                                 {
                                     Bitmap bmpImage = (Bitmap)clipboardElement.DataElement;
-                                    Image imgImage = (Image)bmpImage;
 
                                     System.Drawing.Imaging.ImageFormat imgfmtOutPut = System.Drawing.Imaging.ImageFormat.Bmp;
-                                    imgImage.Save(strFilePath, imgfmtOutPut);
+                                    bmpImage.Save(strFilePath, imgfmtOutPut);
                                 }
                                 catch (Exception expError)
                                 {
@@ -707,7 +702,7 @@ namespace GarmeDor.ClipboardCompanion
                 // reported as a browser-start error.
                 if (objQuestion.IsOkOrCancel)
                 {
-                    Process.Start(AppDefs.A_F_W_P);
+                    Process.Start(AppDefs.APPLICATION_FORUM_WEB_PAGE);
                 }
             }
             catch (Exception expError)

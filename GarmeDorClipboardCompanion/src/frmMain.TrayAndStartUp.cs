@@ -816,7 +816,7 @@ namespace GarmeDor.ClipboardCompanion
 						string[] arData = null;
 
 						// The joined text becomes a new clip; the selected clips are kept.
-						AppClipboardOperations.BuiltTextObject(
+						AppClipboardOperations.BuildTextObject(
 							text_.ToString(), out clipElementNew, arData);
 
 						GetClipboardElement(clipElementNew);

@@ -304,12 +304,10 @@ namespace GarmeDor.ClipboardCompanion
                         tmpUserControl.GUID = System.Guid.NewGuid().ToString();
                         tmpUserControl.RefreshProperties();
 
-                        // Tooltip text is cut at 150 characters. If
-                        // CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS is below 150 and the text is shorter
-                        // than 150, Substring throws.
+                        // Tooltip text is cut at CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS characters.
                         if (tmpUserControl.LblText.Text.Length > AppDefs.CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS)
                         {
-                            this.toolTip1.SetToolTip(tmpUserControl.LblText, tmpUserControl.LblText.Text.Substring(0, 150));
+                            this.toolTip1.SetToolTip(tmpUserControl.LblText, tmpUserControl.LblText.Text.Substring(0, AppDefs.CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS));
                         }
 
                         pnlMiddle.Controls.Add(tmpUserControl);
@@ -333,7 +331,7 @@ namespace GarmeDor.ClipboardCompanion
 
                         if (tmpUserControl.LblText.Text.Length > AppDefs.CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS)
                         {
-                            this.toolTip1.SetToolTip(tmpUserControl.LblText, tmpUserControl.LblText.Text.Substring(0, 150));
+                            this.toolTip1.SetToolTip(tmpUserControl.LblText, tmpUserControl.LblText.Text.Substring(0, AppDefs.CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS));
                         }
                     }
                 }
@@ -382,7 +380,7 @@ namespace GarmeDor.ClipboardCompanion
                     tmpUserControl.RefreshProperties();
                     if (tmpUserControl.LblText.Text.Length > AppDefs.CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS)
                     {
-                        this.toolTip1.SetToolTip(tmpUserControl.LblText, tmpUserControl.LblText.Text.Substring(0, 150));
+                        this.toolTip1.SetToolTip(tmpUserControl.LblText, tmpUserControl.LblText.Text.Substring(0, AppDefs.CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS));
                     }
                     pnlMiddle.Controls.Add(tmpUserControl);
                 }
@@ -394,7 +392,7 @@ namespace GarmeDor.ClipboardCompanion
                     tmpUserControl.RefreshProperties();
                     if (tmpUserControl.LblText.Text.Length > AppDefs.CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS)
                     {
-                        this.toolTip1.SetToolTip(tmpUserControl.LblText, tmpUserControl.LblText.Text.Substring(0, 150));
+                        this.toolTip1.SetToolTip(tmpUserControl.LblText, tmpUserControl.LblText.Text.Substring(0, AppDefs.CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS));
                     }
                 }
             }
@@ -419,7 +417,7 @@ namespace GarmeDor.ClipboardCompanion
                     {
                         // Each control takes 101 pixels, plus 24 for the top bar and 12 for the
                         // status bar. Three elements give 3*101+36 = 339.
-                        this.Height = (int)objClipboardElementArray.Length * 101 + 24 + 12;// 101 because 99+2
+                        this.Height = objClipboardElementArray.Length * 101 + 24 + 12;// 101 because 99+2
                         this.Width = 268;
                         pnlMiddle.Height = this.Height - 24 - 12;
                     }
@@ -457,7 +455,7 @@ namespace GarmeDor.ClipboardCompanion
                         tmpUserControl.RefreshProperties();
                         if (tmpUserControl.LblText.Text.Length > AppDefs.CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS)
                         {
-                            this.toolTip1.SetToolTip(tmpUserControl.LblText, tmpUserControl.LblText.Text.Substring(0, 150));
+                            this.toolTip1.SetToolTip(tmpUserControl.LblText, tmpUserControl.LblText.Text.Substring(0, AppDefs.CLIPBOARD_ELEMENT_TOOLTIP_MAXCHARS));
                         }
 
                         pnlMiddle.Controls.Add(tmpUserControl);

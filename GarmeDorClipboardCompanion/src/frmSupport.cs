@@ -595,7 +595,7 @@ namespace GarmeDor.ClipboardCompanion
                 // A URL string opens in the default browser because Process.Start uses the shell
                 // on .NET Framework. Every failure, such as a missing browser or a bad address,
                 // ends in the catch below.
-                Process.Start(AppDefs.A_C_W_P);
+                Process.Start(AppDefs.APPLICATION_CONTACT_WEB_PAGE);
             }
             catch (Exception error)
             {
@@ -618,7 +618,7 @@ namespace GarmeDor.ClipboardCompanion
             // The "How to" web page.
             try
             {
-                Process.Start(AppDefs.A_AI_W_P);
+                Process.Start(AppDefs.APPLICATION_AFTER_INSTALL_WEB_PAGE);
             }
             catch (Exception error)
             {

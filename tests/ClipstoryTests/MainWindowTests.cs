@@ -52,7 +52,7 @@ namespace ClipstoryTests
                     for (int i = 0; i < 3; i++)
                     {
                         AppClipboardElement element;
-                        AppClipboardOperations.BuiltTextObject("key test " + i, out element, new string[0]);
+                        AppClipboardOperations.BuildTextObject("key test " + i, out element, new string[0]);
                         main.GetClipboardElement(element);
                     }
                     AppInterceptKeysOperations.setUpKeyInterception();
@@ -92,8 +92,8 @@ namespace ClipstoryTests
                     drops.FolderPattern = "&YEAR";
                     drops.FileSizeLimit = 50;
                     AppListViewOperations listViewOps = new AppListViewOperations();
-                    Assert.True(listViewOps.PopulateListViewWithListner(main.LstView, images));
-                    Assert.True(listViewOps.PopulateListViewWithListner(main.LstView, drops));
+                    Assert.True(listViewOps.PopulateListViewWithListener(main.LstView, images));
+                    Assert.True(listViewOps.PopulateListViewWithListener(main.LstView, drops));
 
                     AppClipboardElement element;
                     Bitmap bitmap = new Bitmap(12, 8);
@@ -127,7 +127,7 @@ namespace ClipstoryTests
                     TestUi.Find<TabControl>(main, "tabControlMain").SelectedIndex = 1;
                     int rows = main.LstViewHistory.Items.Count + 3;
                     for (int i = 0; i < rows; i++)
-                        Assert.True(new AppListViewOperations().PopulateListViewWithListner(main.LstView, new AppClipboardListenerText { Name = "listener " + i }));
+                        Assert.True(new AppListViewOperations().PopulateListViewWithListener(main.LstView, new AppClipboardListenerText { Name = "listener " + i }));
                     main.LstView.Items[rows - 1].Selected = true;
                     TestUi.Find<Button>(main, "btnRemoveListener").PerformClick();
                     Assert.Equal(rows - 1, main.LstView.Items.Count);
@@ -138,7 +138,7 @@ namespace ClipstoryTests
                     answer.Tick += (s, e) => errorShown |= TestUi.AnswerMessageBox("OK");
                     answer.Start();
                     AppClipboardElement element;
-                    AppClipboardOperations.BuiltTextObject("after the removal", out element, new string[0]);
+                    AppClipboardOperations.BuildTextObject("after the removal", out element, new string[0]);
                     main.GetClipboardElement(element);
                     answer.Dispose();
                     Assert.False(errorShown);

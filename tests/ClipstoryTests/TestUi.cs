@@ -105,7 +105,7 @@ namespace ClipstoryTests
         public static AppClipboardElement AddText(frmMain main, string text)
         {
             AppClipboardElement element;
-            AppClipboardOperations.BuiltTextObject(text, out element, new string[0]);
+            AppClipboardOperations.BuildTextObject(text, out element, new string[0]);
             main.GetClipboardElement(element);
             return element;
         }

@@ -16,32 +16,10 @@ namespace GarmeDor.ClipboardCompanion.General
       #region APPLICATION - MAIN INFORMATION APPLICATION
 
       // links
-      private static string APPLICATION_CONTACT_WEB_PAGE = "http://www.vendor.example/connect/link.aspx?app=Clipstory&ver=1&minorver=0&action=contact";
-      /// <summary>
-      /// Static field initializers run in textual order, so each private link must stay declared
-      /// above the public field that copies it, or the public field is read as null. The copy is
-      /// taken once, at type initialization, so assigning the private field later does not change
-      /// the public one.
-      /// </summary>
-      public static string A_C_W_P = APPLICATION_CONTACT_WEB_PAGE;
-      private static string APPLICATION_AFTER_INSTALL_WEB_PAGE = "http://www.vendor.example/connect/link.aspx?app=Clipstory&ver=1&minorver=0&action=afterInstall";
-      /// <summary>
-      /// Same rule as the field above: it copies the private field declared just before it, once,
-      /// when the type is initialized.
-      /// </summary>
-      public static string A_AI_W_P = APPLICATION_AFTER_INSTALL_WEB_PAGE ;
-      private static string APPLICATION_REGISTER_WEB_PAGE = "http://www.vendor.example/connect/link.aspx?app=Clipstory&ver=1&minorver=0&action=register";
-      /// <summary>
-      /// Same rule as the field above: it copies the private field declared just before it, once,
-      /// when the type is initialized.
-      /// </summary>
-      public static string A_R_W_P = APPLICATION_REGISTER_WEB_PAGE ;
-      private static string APPLICATION_FORUM_WEB_PAGE = "http://www.vendor.example/connect/link.aspx?app=Clipstory&ver=1&minorver=0&action=forum";
-      /// <summary>
-      /// Same rule as the field above: it copies the private field declared just before it, once,
-      /// when the type is initialized.
-      /// </summary>
-      public static string A_F_W_P = APPLICATION_FORUM_WEB_PAGE ;
+      public static string APPLICATION_CONTACT_WEB_PAGE = "http://www.vendor.example/connect/link.aspx?app=Clipstory&ver=1&minorver=0&action=contact";
+      public static string APPLICATION_AFTER_INSTALL_WEB_PAGE = "http://www.vendor.example/connect/link.aspx?app=Clipstory&ver=1&minorver=0&action=afterInstall";
+      public static string APPLICATION_REGISTER_WEB_PAGE = "http://www.vendor.example/connect/link.aspx?app=Clipstory&ver=1&minorver=0&action=register";
+      public static string APPLICATION_FORUM_WEB_PAGE = "http://www.vendor.example/connect/link.aspx?app=Clipstory&ver=1&minorver=0&action=forum";
 
       // automatic test - to check the application didn't de-register itself from the clipboard chain
       public static int AUTOMATIC_TEST_TEST_TIME_IN_SECONDS = 5;
@@ -366,11 +344,7 @@ namespace GarmeDor.ClipboardCompanion.General
       public static string FILES_CLIPBOARD_PATTERN_ITEMS_KEYS_AUDIONEXTNUMBER = "AUDIONEXTNUMBER";
       public static string FILES_CLIPBOARD_PATTERN_ITEMS_KEYS_HTMLNEXTNUMBER = "HTMLNEXTNUMBER";
       public static string FILES_CLIPBOARD_PATTERN_ITEMS_KEYS_FILEDROPNEXTNUMBER = "FILEDROPNEXTNUMBER";
-      /// <summary>
-      /// The stored key is "BINARYNEXTNUMBER". Read the file by this string value, not by the
-      /// member name.
-      /// </summary>
-      public static string FILES_CLIPBOARD_PATTERN_ITEMS_KEYS_BINARTYNEXTNUMBER = "BINARYNEXTNUMBER";
+      public static string FILES_CLIPBOARD_PATTERN_ITEMS_KEYS_BINARYNEXTNUMBER = "BINARYNEXTNUMBER";
 
       /// <summary>
       /// Every counter starts at 1. The line order here differs from the order of the key
@@ -625,9 +599,9 @@ namespace GarmeDor.ClipboardCompanion.General
       public static string ERROR_GUI_COULD_NOT_SAVE_DETAILED_INFO_ABOUT_CLIPBOARD_STATE_ELEMENT_DETAILS = "There was a problem trying to save the clipboard state element!";
       public static string ERROR_GUI_COULD_NOT_SAVE_DETAILED_INFO_ABOUT_CLIPBOARD_STATE_ELEMENT_TEXT = "Could not save clipboard state element!";
 
-      public static int ERROR_GUI_COULD_NOT_CLER_SEARCH_RESULTS                                    = 2047;
-      public static string ERROR_GUI_COULD_NOT_CLER_SEARCH_RESULTS_DETAILS                         = "Could not set normal element color for items in the Clipboard History list!";
-      public static string ERROR_GUI_COULD_NOT_CLER_SEARCH_RESULTS_TEXT                            = "There was a problem trying to clear the search results!";
+      public static int ERROR_GUI_COULD_NOT_CLEAR_SEARCH_RESULTS                                   = 2047;
+      public static string ERROR_GUI_COULD_NOT_CLEAR_SEARCH_RESULTS_DETAILS                        = "Could not set normal element color for items in the Clipboard History list!";
+      public static string ERROR_GUI_COULD_NOT_CLEAR_SEARCH_RESULTS_TEXT                           = "There was a problem trying to clear the search results!";
 
       public static int ERROR_GUI_COULD_NOT_ADD_CLIPBOARD_STATE_ELEMENT_TO_CLIPBOARD_HISTORY       = 2048;
       public static string ERROR_GUI_COULD_NOT_ADD_CLIPBOARD_STATE_ELEMENT_TO_CLIPBOARD_HISTORY_DETAILS = "There was a problem trying to add the Clipboard State element to Clipboard History!";
@@ -649,9 +623,9 @@ namespace GarmeDor.ClipboardCompanion.General
       public static string ERROR_OPERATIONS_COULD_NOT_SAVE_CLIPBOARD_LISTENERS_DETAILS             = "There was a problem saving the clipboard listeners!";
       public static string ERROR_OPERATIONS_COULD_NOT_SAVE_CLIPBOARD_LISTENERS_TEXT                = "Could not save the clipboard listeners! ";
 
-      public static int ERROR_GUI_COULD_NOT_LOAd_CLIPBOARD_LISTENERS                               = 2053;
-      public static string ERROR_GUI_COULD_NOT_LOAd_CLIPBOARD_LISTENERS_DETAILS                    = "There was a problem loading the clipboard listeners!";
-      public static string ERROR_GUI_COULD_NOT_LOAd_CLIPBOARD_LISTENERS_TEXT                       = "Could not load Clipboard Listeners";
+      public static int ERROR_GUI_COULD_NOT_LOAD_CLIPBOARD_LISTENERS                               = 2053;
+      public static string ERROR_GUI_COULD_NOT_LOAD_CLIPBOARD_LISTENERS_DETAILS                    = "There was a problem loading the clipboard listeners!";
+      public static string ERROR_GUI_COULD_NOT_LOAD_CLIPBOARD_LISTENERS_TEXT                       = "Could not load Clipboard Listeners";
 
       public static int ERROR_OPERATIONS_COULD_NOT_LOAD_CLIPBOARD_LISTENERS                        = 2054;
       public static string ERROR_OPERATIONS_COULD_NOT_LOAD_CLIPBOARD_LISTENERS_DETAILS             = "There was a problem loading the clipboard listeners!";
@@ -661,9 +635,9 @@ namespace GarmeDor.ClipboardCompanion.General
       public static string ERROR_OPERATIONS_COULD_NOT_POPULATE_LIST_VIEW_WITH_LISTENER_DETAILS     = "There was a problem trying to add a listener (filter) to the listeners list!";
       public static string ERROR_OPERATIONS_COULD_NOT_POPULATE_LIST_VIEW_WITH_LISTENER_TEXT        = "Could not add listener to list view!";
 
-      public static int ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS                           = 2056;
-      public static string ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS_DETAILS                = "There was a problem trying to load all listener (filters) in the listeners list!";
-      public static string ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS_TEXT                   = "Could not load all listeners to list view!";
+      public static int ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS                           = 2056;
+      public static string ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS_DETAILS                = "There was a problem trying to load all listener (filters) in the listeners list!";
+      public static string ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS_TEXT                   = "Could not load all listeners to list view!";
 
       public static int ERROR_GUI_COULD_NOT_SAVE_CLIPBOARD_LISTENERS_TO_A_COPY_FILE                = 2057;
       public static string ERROR_GUI_COULD_NOT_SAVE_CLIPBOARD_LISTENERS_TO_A_COPY_FILE_DETAILS     = "There was a problem trying to make a copy from the current clipboard listeners (filters) in the listeners list!";

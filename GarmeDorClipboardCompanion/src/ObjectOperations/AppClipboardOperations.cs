@@ -249,7 +249,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
         /// Description is CLIPBOARD_TEXT and DataElement is null, so AppendToClipboardState puts
         /// back only Unicode text. A null text is recorded with length 0.
         /// </summary>
-        public static void BuiltTextObject(
+        public static void BuildTextObject(
             string lastText,
             out AppClipboardElement clipboardElement,
             string[] formats)
@@ -269,7 +269,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
         /// AppendToClipboardState restores the text and then finds the markup there. Length counts
         /// markup characters, not plain-text ones.
         /// </summary>
-        public static void BuiltHtmlObject(
+        public static void BuildHtmlObject(
             string htmlText,
             string htmlCode,
             out AppClipboardElement clipboardElement,
@@ -382,11 +382,8 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
         {
             if (clipElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_TEXT)
             {
-                string converted = (string)clipElement.ClipboardText;
-                string current = converted;
-
-                clipboardInfo.LastText = current;
-                m_data.SetData(DataFormats.UnicodeText, true, converted);
+                clipboardInfo.LastText = clipElement.ClipboardText;
+                m_data.SetData(DataFormats.UnicodeText, true, clipElement.ClipboardText);
 
                 // check if it also has HTML
                 PrimaryProjects.AppGenericObject objTxtWithHtml = (PrimaryProjects.AppGenericObject)clipElement.DataElement;
@@ -396,7 +393,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                 {
                     if (objTxtWithHtml.Object1 != null)
                     {
-                        string currentHtml = ((PrimaryProjects.AppGenericObject)clipElement.DataElement).Object1.ToString();
+                        string currentHtml = objTxtWithHtml.Object1.ToString();
                         clipboardInfo.LastHtml = currentHtml;
                         m_data.SetData(DataFormats.Html, true, currentHtml);
                     }
@@ -425,18 +422,14 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                     catch { }
                 }
 
-                Bitmap converted = (Bitmap)imgImaged;
-                Bitmap current = converted;
-
-                clipboardInfo.LastBitmap = current;
+                clipboardInfo.LastBitmap = (Bitmap)imgImaged;
                 m_data.SetData(DataFormats.Bitmap, true, imgImaged);
             }
 
             if (clipElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_AUDIO)
             {
                 FileStream fs = null;
-                Stream converted = null;
-                MemoryStream ms = null;
+                Stream audioStream = null;
 
                 try
                 {
@@ -450,8 +443,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                     byte[] data = new byte[fs.Length];
                     // A single Read call is made for the full length.
                     fs.Read(data, 0, (int)fs.Length);
-                    ms = new MemoryStream(data);
-                    converted = ms;
+                    audioStream = new MemoryStream(data);
                 }
                 catch (Exception) { }
                 finally
@@ -463,22 +455,19 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                     }
                 }
 
-                // After any failure, converted is still null, and null is what gets recorded and
+                // After any failure, audioStream is still null, and null is what gets recorded and
                 // set.
-                Stream current = converted;
-
-                clipboardInfo.LastAudioStream = current;
-                m_data.SetData(DataFormats.WaveAudio, true, converted);
+                clipboardInfo.LastAudioStream = audioStream;
+                m_data.SetData(DataFormats.WaveAudio, true, audioStream);
             }
 
             if (clipElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_FILEDROP)
             {
                 // DataElement must be a string array, as BuildFileDropsObject stores it.
-                string[] converted = (string[])clipElement.DataElement;
-                string[] current = converted;
+                string[] fileDrops = (string[])clipElement.DataElement;
 
-                clipboardInfo.LastFileDrops = current;
-                m_data.SetData(DataFormats.FileDrop, true, converted);
+                clipboardInfo.LastFileDrops = fileDrops;
+                m_data.SetData(DataFormats.FileDrop, true, fileDrops);
             }
 
             return m_data;
@@ -517,8 +506,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                             System.Runtime.InteropServices.Marshal.Copy(ptr1, data1, 0, (int)size);
                             // Data in this format is stored as UTF-8, not as the ANSI or UTF-16 used
                             // by other text formats.
-                            string fragment = System.Text.Encoding.UTF8.GetString(data1);
-                            str = fragment;
+                            str = System.Text.Encoding.UTF8.GetString(data1);
                         }
                         finally
                         {

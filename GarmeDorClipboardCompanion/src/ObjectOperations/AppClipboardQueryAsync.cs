@@ -168,14 +168,14 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                     {
                         _sLastHtml = html;
                         _sLastText = text;
-                        AppClipboardOperations.BuiltHtmlObject(text, html, out element, formats);
+                        AppClipboardOperations.BuildHtmlObject(text, html, out element, formats);
                         elements.Add(element);
                     }
                 }
                 else if (text != null && !SameText(text, _sLastText))
                 {
                     _sLastText = text;
-                    AppClipboardOperations.BuiltTextObject(text, out element, formats);
+                    AppClipboardOperations.BuildTextObject(text, out element, formats);
                     elements.Add(element);
                 }
             }
@@ -271,7 +271,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                 string text = element.ClipboardText ?? string.Empty;
                 if (element.DataElement != null || text.Length > AppDefs.TRIAL_VERSION_MAX_TEXT_CHARS)
                 {
-                    AppClipboardOperations.BuiltTextObject(text.Length > AppDefs.TRIAL_VERSION_MAX_TEXT_CHARS ?
+                    AppClipboardOperations.BuildTextObject(text.Length > AppDefs.TRIAL_VERSION_MAX_TEXT_CHARS ?
                         text.Substring(0, AppDefs.TRIAL_VERSION_MAX_TEXT_CHARS) : text, out element, element.Formats);
                     Send(_frmMain._dlgDelegateClipboardElementTrial, element);
                 }

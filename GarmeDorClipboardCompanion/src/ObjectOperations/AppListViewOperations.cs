@@ -27,7 +27,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 		/// <summary>
 		/// Inserts or changes an existing list item
 		/// </summary>
-		public bool PopulateListViewWithListner(ListView lstView,object listener)
+		public bool PopulateListViewWithListener(ListView lstView,object listener)
 		{
 			try
 			{

@@ -133,7 +133,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 							{
 								foreach(object o in objRegister)
 								{
-									bool bResult = listViewOps.PopulateListViewWithListner(_frmMainWindow.LstView, o);
+									bool bResult = listViewOps.PopulateListViewWithListener(_frmMainWindow.LstView, o);
 									// One failed listener does not stop the rest; bOK only records
 									// that some failed, and one message covers all.
 									if(bResult == false)bOK = bResult;
@@ -141,10 +141,10 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 							}
 							if(bOK == false)
 							{
-								this.error = new AppError(	AppDefs.ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS,
-															AppDefs.ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS_DETAILS,
-															AppDefs.ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS_DETAILS,
-															AppDefs.ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS_TEXT
+								this.error = new AppError(	AppDefs.ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS,
+															AppDefs.ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS_DETAILS,
+															AppDefs.ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS_DETAILS,
+															AppDefs.ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS_TEXT
 														);
 								this.error.HandleError(true,false);
 							}
@@ -153,10 +153,10 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 				}
 				catch(System.Exception ex)
 				{
-					this.error = new AppError(AppDefs.ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS,
-													AppDefs.ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS_DETAILS,
+					this.error = new AppError(AppDefs.ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS,
+													AppDefs.ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS_DETAILS,
 													ex.StackTrace + " " + ex.Message,
-													AppDefs.ERROR_GUI_COULD_NOT_LOAd_ALL_CLIPBOARD_LISTENERS_TEXT
+													AppDefs.ERROR_GUI_COULD_NOT_LOAD_ALL_CLIPBOARD_LISTENERS_TEXT
 												);
 					this.error.HandleError(true,false);
 				}
