@@ -543,7 +543,7 @@ namespace GarmeDor.ClipboardCompanion
                 System.Threading.Thread myThread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(this.PlayAudioOnThread));
                 myThread.Name = Guid.NewGuid().ToString();
                 myThread.IsBackground = true;
-                myThread.Start((object)path);
+                myThread.Start(path);
             }
         }
 
@@ -664,7 +664,7 @@ namespace GarmeDor.ClipboardCompanion
                 System.Threading.Thread myThread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(this.PlayAudioOnThread));
                 myThread.Name = Guid.NewGuid().ToString();
                 myThread.IsBackground = true;
-                myThread.Start((object)path);
+                myThread.Start(path);
             }
         }
 

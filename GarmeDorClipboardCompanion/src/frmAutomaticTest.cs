@@ -65,7 +65,7 @@ namespace GarmeDor.ClipboardCompanion
 
         protected override void WndProc(ref Message message)
         {
-            switch ((int)message.Msg)
+            switch (message.Msg)
             {
                 case Win32.WM_DRAWCLIPBOARD:
                     _iNotificationsReceived++;

@@ -114,9 +114,7 @@ namespace GarmeDor.ClipboardCompanion
 
 					// A non-Bitmap object throws here, and the outer catch swallows it, leaving
 					// the box empty.
-					Bitmap newBitmap = (Bitmap)theImage;
-
-					System.Drawing.Image theNewImage= (System.Drawing.Image) newBitmap;
+					System.Drawing.Image theNewImage = (Bitmap)theImage;
 					
 					int iWitdhImage				= 0;
 					int iHeightImage			= 0;

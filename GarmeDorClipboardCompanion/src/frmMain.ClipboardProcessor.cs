@@ -27,7 +27,6 @@ namespace GarmeDor.ClipboardCompanion
         {
           AppClipboardElement element = (AppClipboardElement)extra;
           string filePath = string.Empty;
-          string folderPath = string.Empty;
 
           // Displays a SaveFileDialog so the user can save the selected Clip
           SaveFileDialog saveFileDialog1 = new SaveFileDialog();
@@ -37,7 +36,7 @@ namespace GarmeDor.ClipboardCompanion
           saveFileDialog1.RestoreDirectory = true;
           if (saveFileDialog1.ShowDialog() == DialogResult.OK)
           {
-            folderPath = saveFileDialog1.FileName;
+            filePath = saveFileDialog1.FileName;
             List<AppClipboardElement> elements = new List<AppClipboardElement>();
             elements.Add(element);
 
@@ -48,13 +47,13 @@ namespace GarmeDor.ClipboardCompanion
             {
               // Save the bitmap in the bitmap repository
               string folderPath_For_Images = AppCurrentContext.GetInstance().Folder_Path_For_Images;
-              string filePath_For_Binaries = Path.Combine(folderPath_For_Images, element.CLASS_GUID + AppDefs.EXTENSION_IMAGE_FILE);
+              string filePath_For_Images = Path.Combine(folderPath_For_Images, element.CLASS_GUID + AppDefs.EXTENSION_IMAGE_FILE);
               // A failed repository write is ignored, so the clip file is still saved below even
               // when the bitmap copy could not be made.
               try
               {
                 System.Drawing.Bitmap bitmap = (System.Drawing.Bitmap)element.DataElement;
-                bitmap.Save(filePath_For_Binaries, System.Drawing.Imaging.ImageFormat.Bmp);
+                bitmap.Save(filePath_For_Images, System.Drawing.Imaging.ImageFormat.Bmp);
               }
               catch (System.Exception)
               {
@@ -63,7 +62,7 @@ namespace GarmeDor.ClipboardCompanion
 
             // The chosen path is passed as given. The dialog's *.cls filter only suggests the
             // extension and does not enforce it.
-            SaveClipboardClipElement(true, folderPath, elements);
+            SaveClipboardClipElement(true, filePath, elements);
 
             elements.Clear();
             elements = null;
@@ -269,13 +268,12 @@ namespace GarmeDor.ClipboardCompanion
                       
                         try
                         {
-                          string file = targetFile;
                           bool appendText = true;
                           bool addTextOnNewLine = listener.AddTextOnANewLine;
                           // The file is opened in append mode with UTF-16 (Encoding.Unicode), so
                           // every clip is added after the existing content. Text written in a
                           // different encoding would be mixed into the same file.
-                          using (TextWriter file_Writer1 = new StreamWriter(file, appendText, Encoding.Unicode))
+                          using (TextWriter file_Writer1 = new StreamWriter(targetFile, appendText, Encoding.Unicode))
                           {
                             // With AddTextOnANewLine set, a line break follows each clip. Otherwise
                             // clips run together with no separator.
@@ -393,8 +391,8 @@ namespace GarmeDor.ClipboardCompanion
                           // The picture is read back from the repository file named by CLASS_GUID,
                           // not from DataElement. If that file cannot be loaded, the imageNotFound
                           // resource is saved in its place.
-                          string filePath_For_Binaries = Path.Combine(AppCurrentContext.GetInstance().Folder_Path_For_Images, element.CLASS_GUID + AppDefs.EXTENSION_IMAGE_FILE);
-                          img = Image.FromFile(filePath_For_Binaries);
+                          string filePath_For_Images = Path.Combine(AppCurrentContext.GetInstance().Folder_Path_For_Images, element.CLASS_GUID + AppDefs.EXTENSION_IMAGE_FILE);
+                          img = Image.FromFile(filePath_For_Images);
                         }
                         catch (System.Exception)
                         {
@@ -503,7 +501,7 @@ namespace GarmeDor.ClipboardCompanion
                         try
                         {
                           folderPath = listener.FolderPath;
-                          string[] filesDropped = (string[])((string[])element.DataElement);
+                          string[] filesDropped = (string[])element.DataElement;
                           // Create all folders neccessary (odd part, but no need to create the same folder twice
                           string subFolderPathAlreadyCreated = string.Empty;
 
@@ -646,8 +644,7 @@ namespace GarmeDor.ClipboardCompanion
                           originalFileStream = new FileStream(filePath_For_Audios, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                           byte[] contentData = new byte[originalFileStream.Length];
                           originalFileStream.Read(contentData, 0, (int)originalFileStream.Length);
-                          MemoryStream ms = new MemoryStream(contentData);
-                          originalStream = ms;
+                          originalStream = new MemoryStream(contentData);
                         }
                         catch (System.Exception)
                         {

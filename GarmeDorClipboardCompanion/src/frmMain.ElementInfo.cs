@@ -707,12 +707,11 @@ namespace GarmeDor.ClipboardCompanion
                         try
                         {
                             bitmapImage = (Bitmap)clipElement.DataElement;
-                            Image image = bitmapImage;
                             System.Drawing.Imaging.ImageFormat imageFormat =
                                 System.Drawing.Imaging.ImageFormat.Bmp;
                             // The image is saved as BMP regardless of the file extension taken
                             // from EXTENSION_IMAGE_FILE.
-                            image.Save(fullImagePath, imageFormat);
+                            bitmapImage.Save(fullImagePath, imageFormat);
                         }
                         catch (Exception)
                         {

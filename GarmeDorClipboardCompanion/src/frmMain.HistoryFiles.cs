@@ -62,14 +62,10 @@ namespace GarmeDor.ClipboardCompanion
 
             try
             {
-                // determine the full path for the clipboard file
-
-                string fullPathOfStateFileForReading = fromFile;
-
                 // open the elements state clipboard file
 
                 BinaryFormatter formatter = new BinaryFormatter();
-                fs = new FileStream(fullPathOfStateFileForReading, FileMode.Open);
+                fs = new FileStream(fromFile, FileMode.Open);
                 fs.Position = 0;
                 List<GarmeDor.ClipboardCompanion.ObjectWrapper.AppClipboardElement> stateClipElements = 
                                                                 (List<GarmeDor.ClipboardCompanion.ObjectWrapper.AppClipboardElement>) formatter.Deserialize(fs);
@@ -668,9 +664,8 @@ namespace GarmeDor.ClipboardCompanion
 
                                         if (key.Equals("HTML"))
                                         {
-                                            string html = val;
-                                            clipboardInfo.LastHtml = html;
-                                            obj.SetData(DataFormats.Html, true, html);
+                                            clipboardInfo.LastHtml = val;
+                                            obj.SetData(DataFormats.Html, true, val);
                                         }
                                     }
 
@@ -714,15 +709,13 @@ namespace GarmeDor.ClipboardCompanion
                                 try
                                 {
                                     // open the file under the user params directory
-                                    Stream sound = null;
                                     string dir = AppCurrentContext.GetInstance().Folder_Path_For_Audios;
                                     string filePath = Path.Combine(dir, anElement.CLASS_GUID + AppDefs.EXTENSION_AUDIO_FILE);
 
                                     fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                                     byte[] buf = new byte[fs.Length];
                                     fs.Read(buf, 0, (int)fs.Length);
-                                    MemoryStream ms = new MemoryStream(buf);
-                                    theWavAudio = ms;
+                                    theWavAudio = new MemoryStream(buf);
                                 }
                                 catch (Exception except)
                                 {

@@ -275,11 +275,10 @@ namespace GarmeDor.ClipboardCompanion
                                 {
                                     Bitmap retBitmap = (Bitmap)retObj.Object2;
 
-                                    Image retImage = retBitmap;
                                     bmp = retBitmap;
-                                    // The bitmap is stored under the Bitmap format as an Image,
-                                    // and the true flag allows conversion to other image formats.
-                                    tmpDataObj.SetData(DataFormats.Bitmap, true, retImage);
+                                    // The bitmap is stored under the Bitmap format, and the true
+                                    // flag allows conversion to other image formats.
+                                    tmpDataObj.SetData(DataFormats.Bitmap, true, retBitmap);
                                 }
 
                                 if (retObj.Object3 != null)

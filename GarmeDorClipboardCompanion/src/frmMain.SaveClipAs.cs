@@ -58,14 +58,14 @@ namespace GarmeDor.ClipboardCompanion
         public void SaveClipAsText(AppClipboardElement clipElement)
         {
             String filePathChosenForSavingTextFile = String.Empty;
-            SaveFileDialog saveFileDilaog = new SaveFileDialog();
-            saveFileDilaog.Filter = "TXT (*.txt)|*.txt|All files (*.*)|*.*";
-            saveFileDilaog.FilterIndex = 1;
-            saveFileDilaog.RestoreDirectory = true;
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = "TXT (*.txt)|*.txt|All files (*.*)|*.*";
+            saveFileDialog.FilterIndex = 1;
+            saveFileDialog.RestoreDirectory = true;
 
-            if (saveFileDilaog.ShowDialog() == DialogResult.OK)
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                filePathChosenForSavingTextFile = saveFileDilaog.FileName;
+                filePathChosenForSavingTextFile = saveFileDialog.FileName;
                 // The StreamWriter is created before anything is written, so the chosen file is
                 // created or truncated even when the clip holds no text. It writes UTF-8 without a
                 // byte order mark.
@@ -117,16 +117,16 @@ namespace GarmeDor.ClipboardCompanion
         public void SaveClipAsHtml(AppClipboardElement clipElement)
         {
             String filePathChosenForSavingTextFile = String.Empty;
-            SaveFileDialog saveFileDilaog = new SaveFileDialog();
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
             // FilterIndex is 1-based, so 2 preselects the HTML entry rather than TXT. The content
             // is written as-is, with no markup added.
-            saveFileDilaog.Filter = "TXT (*.txt)|*.txt|HTML (*.html)|*.html|All files (*.*)|*.*";
-            saveFileDilaog.FilterIndex = 2;
-            saveFileDilaog.RestoreDirectory = true;
+            saveFileDialog.Filter = "TXT (*.txt)|*.txt|HTML (*.html)|*.html|All files (*.*)|*.*";
+            saveFileDialog.FilterIndex = 2;
+            saveFileDialog.RestoreDirectory = true;
 
-            if (saveFileDilaog.ShowDialog() == DialogResult.OK)
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                filePathChosenForSavingTextFile = saveFileDilaog.FileName;
+                filePathChosenForSavingTextFile = saveFileDialog.FileName;
                 using (TextWriter textWriterTextFile = new StreamWriter(filePathChosenForSavingTextFile))
                 {
                     String textForTextFile = String.Empty;
@@ -183,14 +183,14 @@ namespace GarmeDor.ClipboardCompanion
         public void SaveClipAsFileFolderText(AppClipboardElement clipElement)
         {
             String filePathChosenForSavingTextFile = String.Empty;
-            SaveFileDialog saveFileDilaog = new SaveFileDialog();
-            saveFileDilaog.Filter = "TXT (*.txt)|*.txt|All files (*.*)|*.*";
-            saveFileDilaog.FilterIndex = 1;
-            saveFileDilaog.RestoreDirectory = true;
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = "TXT (*.txt)|*.txt|All files (*.*)|*.*";
+            saveFileDialog.FilterIndex = 1;
+            saveFileDialog.RestoreDirectory = true;
 
-            if (saveFileDilaog.ShowDialog() == DialogResult.OK)
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                filePathChosenForSavingTextFile = saveFileDilaog.FileName;
+                filePathChosenForSavingTextFile = saveFileDialog.FileName;
 
                 String textForTextFile = String.Empty;
                 if ((clipElement != null) &&
@@ -458,16 +458,15 @@ namespace GarmeDor.ClipboardCompanion
                 }
 
                 String filePathForWaveFile = String.Empty;
-                SaveFileDialog saveFileDilaog = new SaveFileDialog();
-                saveFileDilaog.Title = "Select the file where to save the Wave audio file";
-                saveFileDilaog.Filter = "Wav (*.wav)|*.wav|All Files (*.*)|*.*";
-                saveFileDilaog.FilterIndex = 1;
-                saveFileDilaog.RestoreDirectory = true;
+                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                saveFileDialog.Title = "Select the file where to save the Wave audio file";
+                saveFileDialog.Filter = "Wav (*.wav)|*.wav|All Files (*.*)|*.*";
+                saveFileDialog.FilterIndex = 1;
+                saveFileDialog.RestoreDirectory = true;
 
-                if (saveFileDilaog.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    filePathForWaveFile = saveFileDilaog.FileName;
-                    String fileToSaveWave = filePathForWaveFile;
+                    filePathForWaveFile = saveFileDialog.FileName;
 
                     // The stream is read from its start, as a DataElement stream may have been read
                     // before.
@@ -478,7 +477,7 @@ namespace GarmeDor.ClipboardCompanion
 
                     // FileMode.Create overwrites an existing file, as the dialog's overwrite
                     // prompt has already allowed.
-                    using (FileStream waveFileStream = new FileStream(fileToSaveWave, FileMode.Create, FileAccess.Write))
+                    using (FileStream waveFileStream = new FileStream(filePathForWaveFile, FileMode.Create, FileAccess.Write))
                     {
                         waveFileStream.Write(audiobyteArray, 0, audiobyteArray.Length);
                         waveFileStream.Flush();

@@ -375,9 +375,8 @@ namespace GarmeDor.ClipboardCompanion
 					int nextRow=lstView.Items.Count;   // the bottom one
 					foreach (int i in lstView.SelectedIndices) 
 					{
-						int row = (int)i;       
-						if (nextRow > row) 
-							nextRow = row;
+						if (nextRow > i) 
+							nextRow = i;
 					} // foreach
 				
 					if (val.Length > 0)

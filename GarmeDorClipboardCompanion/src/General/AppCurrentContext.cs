@@ -454,10 +454,8 @@ namespace GarmeDor.ClipboardCompanion.General
                 // null.
                 if (sSelectedFile != string.Empty)
                 {
-                    string sFile = sSelectedFile;
-
                     //Get a stream
-                    fileStream = new FileStream(sFile, FileMode.Open, FileAccess.Read);
+                    fileStream = new FileStream(sSelectedFile, FileMode.Open, FileAccess.Read);
                     // The buffer is sized to the whole file, and the length is cast to int. A file
                     // larger than the int range does not fit and ends up in the catch.
                     byte[] buffer = new byte[fileStream.Length];

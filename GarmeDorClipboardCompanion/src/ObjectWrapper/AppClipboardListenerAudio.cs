@@ -39,17 +39,17 @@ namespace GarmeDor.ClipboardCompanion.ObjectWrapper
         //Deserialize constructor
         public AppClipboardListenerAudio(SerializationInfo info, StreamingContext context)
         {
-            _sName = (string)info.GetString("NAME");
+            _sName = info.GetString("NAME");
             // DESCR is stored as the boxed enum value, so it is read back as object and cast;
             // renumbering CLIPBOARDELEMENT changes what saved data maps to.
             _appElementType = (AppDefs.CLIPBOARDELEMENT)info.GetValue("DESCR",typeof(object));
-            _bStoreInMemory = (bool)info.GetBoolean("STOREINMEMORY");
-            _sFolderPath = (string)info.GetString("FOLDERPATH");
-            _sFilePattern = (string)info.GetString("FILEPATTERN");
-            _bEnabled = (bool)info.GetBoolean("ENABLED");
+            _bStoreInMemory = info.GetBoolean("STOREINMEMORY");
+            _sFolderPath = info.GetString("FOLDERPATH");
+            _sFilePattern = info.GetString("FILEPATTERN");
+            _bEnabled = info.GetBoolean("ENABLED");
             // Every key read here must also be written in GetObjectData, because a missing key
             // makes the SerializationInfo getters throw and the whole load fails.
-            _sVersion = (string)info.GetString("VERSION");
+            _sVersion = info.GetString("VERSION");
         }
         //Serialize implementation below
         public void GetObjectData(SerializationInfo info, StreamingContext context)
