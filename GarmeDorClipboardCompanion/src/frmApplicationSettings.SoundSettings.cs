@@ -477,13 +477,13 @@ namespace GarmeDor.ClipboardCompanion
                 // current selection is 3. If none is checked, HoveringOverTray keeps its previous
                 // value.
                 if (rdoHoveringShowNothing.Checked)
-                    AppCurrentContext.GetInstance().HoveringOverTray = 1;
+                    AppCurrentContext.GetInstance().HoveringOverTray = (int)EnumHoveringOverTrayIcon.DoNotShowAnything;
 
                 if (rdoHoveringShowClipboardState.Checked)
-                    AppCurrentContext.GetInstance().HoveringOverTray = 2;
+                    AppCurrentContext.GetInstance().HoveringOverTray = (int)EnumHoveringOverTrayIcon.ShowClipboardState;
 
                 if (rdoHoveringShowCurrentSelection.Checked)
-                    AppCurrentContext.GetInstance().HoveringOverTray = 3;
+                    AppCurrentContext.GetInstance().HoveringOverTray = (int)EnumHoveringOverTrayIcon.ShowCurrentSelection;
 
                 AppSettingsOperations objAppSettingsOperations = new AppSettingsOperations();
                 // SaveApplicationSettings takes no arguments and reads HoveringOverTray from the

@@ -108,7 +108,6 @@ namespace GarmeDor.ClipboardCompanion
                     System.IO.FileStream fileStream = null;
                     try
                     {
-                        System.IO.Stream stream = null;
                         string folderAudios = AppCurrentContext.GetInstance().Folder_Path_For_Audios;
                         string fullAudioPath = System.IO.Path.Combine(folderAudios, myClipElement.CLASS_GUID + AppDefs.EXTENSION_AUDIO_FILE);
 
@@ -118,8 +117,7 @@ namespace GarmeDor.ClipboardCompanion
                         fileStream = new System.IO.FileStream(fullAudioPath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                         byte[] byteData = new byte[fileStream.Length];
                         fileStream.Read(byteData, 0, (int)fileStream.Length);
-                        System.IO.MemoryStream mStream = new System.IO.MemoryStream(byteData);
-                        _frmAudioViewer.MyStream = mStream;
+                        _frmAudioViewer.MyStream = new System.IO.MemoryStream(byteData);
                         _frmAudioViewer.SetAudioState(true);
                     }
                     catch (Exception)
@@ -722,7 +720,6 @@ namespace GarmeDor.ClipboardCompanion
                         string folderAudios = AppCurrentContext.GetInstance().Folder_Path_For_Audios;
                         string fullAudioPath = System.IO.Path.Combine(folderAudios, 
                             clipElement.CLASS_GUID + AppDefs.EXTENSION_AUDIO_FILE);
-                        Bitmap bitmapImage = null;
                         System.IO.FileStream fileStream = null;
                         System.IO.Stream streamAudio = null;
                         try

@@ -394,27 +394,27 @@ namespace GarmeDor.ClipboardCompanion
                 bool bOtherKeyUpPressed = false;
                 bool bOtherKeyDownPressed = false;
 
-                List<Keys> arrKeysOutside = new List<Keys>();
+                List<Keys> arrKeysPressed = new List<Keys>();
                 if (keyPressOutside != null)
                 {
                     // Outside pressing a Key Combination
                     AppGenericObject myObj = (AppGenericObject)keyPressOutside;
                     if (myObj.Object1 != null)
                     {
-                        arrKeysOutside = (List<Keys>)myObj.Object1;
+                        arrKeysPressed = (List<Keys>)myObj.Object1;
 
                         // The outside list carries the modifiers as separate Keys.Control,
                         // Keys.Shift and Keys.Alt entries, not as flags combined into one key.
-                        if (arrKeysOutside.Contains(Keys.Control))
+                        if (arrKeysPressed.Contains(Keys.Control))
                             bCtrlKeyPressed = true;
-                        if (arrKeysOutside.Contains(Keys.Shift))
+                        if (arrKeysPressed.Contains(Keys.Shift))
                             bShiftKeyPressed = true;
-                        if (arrKeysOutside.Contains(Keys.Alt))
+                        if (arrKeysPressed.Contains(Keys.Alt))
                             bAltKeyPressed = true;
 
-                        if (arrKeysOutside.Contains(Keys.Up))
+                        if (arrKeysPressed.Contains(Keys.Up))
                             bOtherKeyUpPressed = true;
-                        if (arrKeysOutside.Contains(Keys.Down))
+                        if (arrKeysPressed.Contains(Keys.Down))
                             bOtherKeyDownPressed = true;
                     }
                 }
@@ -432,12 +432,12 @@ namespace GarmeDor.ClipboardCompanion
                         bOtherKeyUpPressed = true;
                     if (e.KeyCode == Keys.Down)
                         bOtherKeyDownPressed = true;
-                    arrKeysOutside.Add(e.KeyCode);
+                    arrKeysPressed.Add(e.KeyCode);
                 }
 
                 // ADD TO CLIPBOARD STATE
                 if (bCtrlKeyPressed == AppCurrentContext.GetInstance().CHSADD_CTRL && bShiftKeyPressed == AppCurrentContext.GetInstance().CHSADD_SHIFT &&
-                    arrKeysOutside.Contains(AppCurrentContext.GetInstance().CHSADD_KEY_C))
+                    arrKeysPressed.Contains(AppCurrentContext.GetInstance().CHSADD_KEY_C))
                 {
                     // This is called with null arguments, the same form the methods here use for
                     // calls from code.
@@ -445,13 +445,13 @@ namespace GarmeDor.ClipboardCompanion
                     this.WarnTheUserClipboardHistorySelectionHasChanged(null, AppDefs.NOTIFIER_COMMANDS.SHOW_CURRENT_CLIPBOARD_STATE_ADDED);
                 }
                 else if (bCtrlKeyPressed == AppCurrentContext.GetInstance().CHSAPP_CTRL && bShiftKeyPressed == AppCurrentContext.GetInstance().CHSAPP_SHIFT &&
-                    arrKeysOutside.Contains(AppCurrentContext.GetInstance().CHSAPP_KEY_A))
+                    arrKeysPressed.Contains(AppCurrentContext.GetInstance().CHSAPP_KEY_A))
                 {
                     this.appendToClipboardStateToolStripMenuItem_Click(null, null);
                     this.WarnTheUserClipboardHistorySelectionHasChanged(null, AppDefs.NOTIFIER_COMMANDS.SHOW_CURRENT_CLIPBOARD_STATE_APPENDED);
                 }
                 else if (bCtrlKeyPressed == AppCurrentContext.GetInstance().CSCLR_CTRL && bShiftKeyPressed == AppCurrentContext.GetInstance().CSCLR_SHIFT &&
-                    arrKeysOutside.Contains(AppCurrentContext.GetInstance().CSCLR_KEY_L))
+                    arrKeysPressed.Contains(AppCurrentContext.GetInstance().CSCLR_KEY_L))
                 {
                     // The null arguments make btnClearClipboard_Click skip its confirmation
                     // question.
@@ -460,7 +460,7 @@ namespace GarmeDor.ClipboardCompanion
                 }
                 // SHOW CLIPBOARD
                 else if (bCtrlKeyPressed == AppCurrentContext.GetInstance().CSSINF_CTRL && bShiftKeyPressed == AppCurrentContext.GetInstance().CSSINF_SHIFT &&
-                    arrKeysOutside.Contains(AppCurrentContext.GetInstance().CSSINF_KEY_I))
+                    arrKeysPressed.Contains(AppCurrentContext.GetInstance().CSSINF_KEY_I))
                 {
                     this.WarnTheUserClipboardHistorySelectionHasChanged(null, AppDefs.NOTIFIER_COMMANDS.SHOW_CURRENT_CLIPBOARD_STATE);
                 }
@@ -468,7 +468,7 @@ namespace GarmeDor.ClipboardCompanion
 
                 // CHANGE ON CLIPBOARD HISTORY
                 if (bCtrlKeyPressed == AppCurrentContext.GetInstance().CHSCHG_CTRL_UP && bShiftKeyPressed == AppCurrentContext.GetInstance().CHSCHG_SHIFT_UP &&
-                    arrKeysOutside.Contains(AppCurrentContext.GetInstance().CHSCHG_KEY_UP))
+                    arrKeysPressed.Contains(AppCurrentContext.GetInstance().CHSCHG_KEY_UP))
                 {
                     // Moving up needs at least one row above the current one, which means
                     // nextRowIntoView is 1 or more.
@@ -503,7 +503,7 @@ namespace GarmeDor.ClipboardCompanion
                 }
 
                 if (bCtrlKeyPressed == AppCurrentContext.GetInstance().CHSCHG_CTRL_DOWN && bShiftKeyPressed == AppCurrentContext.GetInstance().CHSCHG_SHIFT_DOWN &&
-                    arrKeysOutside.Contains(AppCurrentContext.GetInstance().CHSCHG_KEY_DOWN))
+                    arrKeysPressed.Contains(AppCurrentContext.GetInstance().CHSCHG_KEY_DOWN))
                 {
                     // Moving down needs a row after the current one. With 5 rows, position 3 can
                     // move to 4, and position 4 stays where it is.

@@ -153,7 +153,6 @@ namespace GarmeDor.ClipboardCompanion
                                 // This flag is set to false and never changed here, so GetData
                                 // always runs and the Object3 branch further down is never taken.
                                 bool get_data_with_return_type_wasnt_fired = false;
-                                get_data_with_return_type_wasnt_fired = false;
                                 if (!get_data_with_return_type_wasnt_fired)
                                     retGeneralArray[index].Object2 = dataObject.GetData(formatName);
 
@@ -235,14 +234,6 @@ namespace GarmeDor.ClipboardCompanion
                         // we don't need to ingest it.  Only TEXT and HTML. When we paste back into the clipboard,
                         // we can combine the objects.  Take this into account for appending and editing
                         System.Windows.Forms.DataObject tmpDataObj = new DataObject();
-                        // These locals only keep references to what was copied into tmpDataObj;
-                        // nothing after this reads them.
-                        string strText = string.Empty;
-                        string strHtml = string.Empty;
-                        System.IO.Stream waveStream = null;
-                        Bitmap bmp = null;
-                        string[] fileDrop = null;
-                        AppGenericObject[] fmtListed = null;
                         // For every type except binary, the current clipboard contents are copied
                         // into tmpDataObj here, and the stored clip is added by
                         // AppendToClipboardState below.
@@ -254,20 +245,18 @@ namespace GarmeDor.ClipboardCompanion
                                 {
                                     if (retObj.Object1 != null)
                                     {
-                                        strText = retObj.Object1.ToString();
                                         // Text is written back under DataFormats.Text, although it
                                         // was read as UnicodeText; the true flag lets it convert
                                         // to other text formats.
-                                        tmpDataObj.SetData(DataFormats.Text, true, strText);
+                                        tmpDataObj.SetData(DataFormats.Text, true, retObj.Object1.ToString());
                                     }
 
                                     if (retObj.Object6 != null)
                                     {
-                                        strHtml = retObj.Object6.ToString();
                                         // This is the encoded HTML from
                                         // GetCurrentStateOfClipboard, or the placeholder message
                                         // if the HTML could not be read.
-                                        tmpDataObj.SetData(DataFormats.Html, true, strHtml);
+                                        tmpDataObj.SetData(DataFormats.Html, true, retObj.Object6.ToString());
                                     }
                                 }
 
@@ -275,7 +264,6 @@ namespace GarmeDor.ClipboardCompanion
                                 {
                                     Bitmap retBitmap = (Bitmap)retObj.Object2;
 
-                                    bmp = retBitmap;
                                     // The bitmap is stored under the Bitmap format, and the true
                                     // flag allows conversion to other image formats.
                                     tmpDataObj.SetData(DataFormats.Bitmap, true, retBitmap);
@@ -285,7 +273,6 @@ namespace GarmeDor.ClipboardCompanion
                                 {
                                     string[] retFileList = (string[])retObj.Object3;
 
-                                    fileDrop = retFileList;
                                     tmpDataObj.SetData(DataFormats.FileDrop, true, retFileList);
                                 }
 
@@ -293,7 +280,6 @@ namespace GarmeDor.ClipboardCompanion
                                 {
                                     Stream retWave = (Stream)retObj.Object4;
 
-                                    waveStream = retWave;
                                     // The same stream taken from the clipboard snapshot is given
                                     // back to the clipboard without being rewound or copied.
                                     tmpDataObj.SetData(DataFormats.WaveAudio, true, retWave);
@@ -336,10 +322,7 @@ namespace GarmeDor.ClipboardCompanion
 
                             // When the file could not be loaded this stays null, so
                             // LastBinaryObjects is reset and nothing is put into tmpDataObj.
-                            fmtListed = retGeneralArray;
-                            
-                            // to use in the AppClipboardOperations.AppendToClipboardState step.  
-                            clipboardInfo.LastBinaryObjects = fmtListed;
+                            clipboardInfo.LastBinaryObjects = retGeneralArray;
                             
                             if (retGeneralArray != null)
                             {
@@ -393,7 +376,7 @@ namespace GarmeDor.ClipboardCompanion
             {
                 if (lstView.SelectedItems.Count > 0)
                 {
-                    ListViewItem theItem = (ListViewItem)lstView.SelectedItems[0];
+                    ListViewItem theItem = lstView.SelectedItems[0];
                     if (theItem != null)
                     {
                         object tag = theItem.Tag;

@@ -138,15 +138,11 @@ namespace GarmeDor.ClipboardCompanion
                         // saved text is whatever DataElement.ToString() returns.
                         if (clipElement.DataElement != null)
                         {
-                            textForTextFile = String.Empty;
-                            // The null test in the conditional can never be true inside this branch,
-                            // and the String.Empty assignment above it is overwritten at once.
-                            textForTextFile = (clipElement.DataElement == null ? String.Empty : clipElement.DataElement.ToString());
+                            textForTextFile = clipElement.DataElement.ToString();
                         }
                         else
                         {
-                            textForTextFile = String.Empty;
-                            textForTextFile = (clipElement.ClipboardText == null ? String.Empty : clipElement.ClipboardText.ToString());
+                            textForTextFile = (clipElement.ClipboardText == null ? String.Empty : clipElement.ClipboardText);
                         }
                     }
                     textWriterTextFile.Write(textForTextFile);
@@ -247,7 +243,6 @@ namespace GarmeDor.ClipboardCompanion
                                     Stream tempAudioStream = null;
                                     try
                                     {
-                                        Stream audioStream = null;
                                         String audioFolderPath = AppCurrentContext.GetInstance().Folder_Path_For_Audios;
                                         // The audio file is located by the clip's CLASS_GUID plus
                                         // the audio extension inside the audios folder, so the
@@ -261,9 +256,7 @@ namespace GarmeDor.ClipboardCompanion
                                         // return value is ignored, so a short read would leave
                                         // trailing zero bytes.
                                         streamFileToRead.Read(audiobyteArray, 0, (int)streamFileToRead.Length);
-                                        MemoryStream memStreamToRead = new MemoryStream(audiobyteArray);
-
-                                        tempAudioStream = memStreamToRead;
+                                        tempAudioStream = new MemoryStream(audiobyteArray);
                                         AppClipboardElement newElmentWithFormats;
                                         // BuildAudioStream wraps the raw bytes with the clip's
                                         // formats. Only its DataElement is kept, and that replaces
@@ -419,7 +412,6 @@ namespace GarmeDor.ClipboardCompanion
         public void SaveClipAsWave(AppClipboardElement clipElement)
         {
             FileStream streamFileToRead = null;
-            Stream tempStream = null;
             try
             {
                 Stream audioWaveStream = null;
@@ -433,9 +425,7 @@ namespace GarmeDor.ClipboardCompanion
                     streamFileToRead = new FileStream(tempWaveFileName, FileMode.Open, FileAccess.Read);
                     byte[] audioWavebyteArray = new byte[streamFileToRead.Length];
                     streamFileToRead.Read(audioWavebyteArray, 0, (int)streamFileToRead.Length);
-                    MemoryStream memStreamToReadWave = new MemoryStream(audioWavebyteArray);
-
-                    audioWaveStream = memStreamToReadWave;
+                    audioWaveStream = new MemoryStream(audioWavebyteArray);
                 }
                 catch
                 {

@@ -289,8 +289,7 @@ namespace GarmeDor.ClipboardCompanion
 						if(genericObj.Object2 != null)
 						{
 							System.Drawing.Bitmap bitmap = (System.Drawing.Bitmap)genericObj.Object2;
-							System.Drawing.Image image = (System.Drawing.Image)bitmap;
-							data.SetData(DataFormats.Bitmap, true, image);
+							data.SetData(DataFormats.Bitmap, true, bitmap);
 						} // if
 
 					if(clipElement.Description != AppDefs.CLIPBOARDELEMENT.CLIPBOARD_FILEDROP)
@@ -684,7 +683,7 @@ namespace GarmeDor.ClipboardCompanion
 							{
 								// Text.				
 								AppClipboardElement selectedElement = 
-									(AppClipboardElement)oCol[oCol.IndexOf(olistViewItemElement)].Tag;
+									(AppClipboardElement)olistViewItemElement.Tag;
 
 								if(selectedElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_TEXT)
 								{
@@ -737,7 +736,7 @@ namespace GarmeDor.ClipboardCompanion
 							{
 								// Text.				
 								AppClipboardElement selectedElement = 
-									(AppClipboardElement)oCol[oCol.IndexOf(olistViewItemElement)].Tag;
+									(AppClipboardElement)olistViewItemElement.Tag;
 
 								if(selectedElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_TEXT)
 								{
@@ -781,7 +780,7 @@ namespace GarmeDor.ClipboardCompanion
 						System.Windows.Forms.ListView.SelectedListViewItemCollection oCol = 
 							lstViewHistory.SelectedItems;
 
-						System.Text.StringBuilder text_ = new System.Text.StringBuilder(); ;
+						System.Text.StringBuilder text_ = new System.Text.StringBuilder();
 						AppClipboardElement selectedElement_ = null;
 
 						foreach(ListViewItem olistViewItemElement in oCol)
@@ -789,7 +788,7 @@ namespace GarmeDor.ClipboardCompanion
 							if(oCol.Count > 0)
 							{
 								AppClipboardElement selectedElement = 
-									(AppClipboardElement)oCol[oCol.IndexOf(olistViewItemElement)].Tag;
+									(AppClipboardElement)olistViewItemElement.Tag;
 								if(selectedElement.Description == AppDefs.CLIPBOARDELEMENT.CLIPBOARD_TEXT)
 								{
 									// Selected texts are joined with a newline between them and
@@ -873,7 +872,7 @@ namespace GarmeDor.ClipboardCompanion
 							{
 								olistViewItemElement.ForeColor = color;
 								AppClipboardElement selectedElement = 
-									(AppClipboardElement)oCol[oCol.IndexOf(olistViewItemElement)].Tag;
+									(AppClipboardElement)olistViewItemElement.Tag;
 								// Only the red, green and blue parts are stored with the element;
 								// alpha is not kept.
 								selectedElement.MarkedRed = color.R;
@@ -909,12 +908,12 @@ namespace GarmeDor.ClipboardCompanion
                         {
                             // HoveringOverTray decides which notification is shown: the current
                             // clipboard state or the selected history clip.
-                            if (AppCurrentContext.GetInstance().HoveringOverTray == 2)
+                            if (AppCurrentContext.GetInstance().HoveringOverTray == (int)EnumHoveringOverTrayIcon.ShowClipboardState)
                             {
                                 WarnTheUserClipboardHistorySelectionHasChanged(
                                     null, AppDefs.NOTIFIER_COMMANDS.SHOW_CURRENT_CLIPBOARD_STATE);
                             } // if
-                            else if (AppCurrentContext.GetInstance().HoveringOverTray == 3)
+                            else if (AppCurrentContext.GetInstance().HoveringOverTray == (int)EnumHoveringOverTrayIcon.ShowCurrentSelection)
                             {
                                 // With no history selection there is nothing to show.
                                 if (this.lstViewHistory.SelectedIndices.Count == 0) return;

@@ -197,7 +197,7 @@ namespace GarmeDor.ClipboardCompanion.General
 
             _bEnable_Audio = true;
 
-            _iHoveringOverTray = 2;
+            _iHoveringOverTray = (int)EnumHoveringOverTrayIcon.ShowClipboardState;
 
             //Temporariliy initilizing file pahts
             string sDefaultTempFolder = AppPrimaryCurrentContext.GetInstance().WorkingFolder;
