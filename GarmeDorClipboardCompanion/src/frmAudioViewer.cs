@@ -183,8 +183,6 @@ namespace GarmeDor.ClipboardCompanion
                 dashedPenForRect.Dispose();
                 arialBoldFont10.Dispose();
 
-                int top = this.Top;
-                int left = this.Left;
                 int width = this.Width;
                 int height = this.Height;
 
@@ -225,13 +223,10 @@ namespace GarmeDor.ClipboardCompanion
                 AppWinMMOperations winmmObj = new AppWinMMOperations();
 
                 byte[] data1 = new byte[_strMyStream.Length];
-                byte[] data2 = new byte[_strMyStream.Length];
                 
                 _strMyStream.Position = 0;
                 // A single Read call may return fewer bytes than asked for; iLen is not checked.
                 int iLen = _strMyStream.Read(data1, 0, (int) _strMyStream.Length);
-                _strMyStream.Position = 0;
-                iLen = _strMyStream.Read(data2, 0, (int) _strMyStream.Length);
 
                 winmmObj.PlayWavResource(data1);
                 _strMyStream.Position = 0;

@@ -169,7 +169,6 @@ namespace GarmeDor.ClipboardCompanion
 		{
 			set	
 			{
-				this._sBinaryElements	= null;
 				this._sBinaryElements	= value;
 			}	
 			get	{return this._sBinaryElements;}

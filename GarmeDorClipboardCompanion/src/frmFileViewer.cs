@@ -187,7 +187,6 @@ namespace GarmeDor.ClipboardCompanion
             }
             set
             {
-                _strFileNames = null;
                 _strFileNames = value;
             }
         }

@@ -116,21 +116,6 @@ namespace GarmeDor.ClipboardCompanion
 					// the box empty.
 					System.Drawing.Image theNewImage = (Bitmap)theImage;
 					
-					int iWitdhImage				= 0;
-					int iHeightImage			= 0;
-
-					// These swapped dimensions are not used by the scaling below.
-					if (pictureBox.Width > pictureBox.Height)
-					{
-						iWitdhImage				= pictureBox.Height;
-						iHeightImage			= pictureBox.Width;
-					}
-					else
-					{
-						iWitdhImage				= pictureBox.Width;
-						iHeightImage			= pictureBox.Height;
-					}
-
 					//If the external image fits in the picturebox -> Leave
 					int iPercent				= 0;
 

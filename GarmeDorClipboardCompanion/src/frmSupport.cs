@@ -34,7 +34,7 @@ namespace GarmeDor.ClipboardCompanion
         private System.Windows.Forms.Panel pnlFourthCommand;
         private GarmeDor.PrimaryProjects.ucPanel ucContact;
         private GarmeDor.PrimaryProjects.ucPanel ucExit;
-        private GarmeDor.PrimaryProjects.ucPanel ucThird;
+        private GarmeDor.PrimaryProjects.ucPanel ucHelp;
         private System.Windows.Forms.Panel pnlThirdCommand;
         private GarmeDor.PrimaryProjects.ucPanel ucAfterInstall;
         private System.Windows.Forms.PictureBox pictureBoxName;
@@ -105,7 +105,7 @@ namespace GarmeDor.ClipboardCompanion
                     23, 
                     ""
                     );
-                ucThird.SetUpPanel(
+                ucHelp.SetUpPanel(
                     24,
                     25,
                     26,
@@ -249,7 +249,7 @@ namespace GarmeDor.ClipboardCompanion
             this.pnlUseThird = new System.Windows.Forms.Panel();
             this.lblUseThird = new System.Windows.Forms.Label();
             this.pnlFourthCommand = new System.Windows.Forms.Panel();
-            this.ucThird = new GarmeDor.PrimaryProjects.ucPanel();
+            this.ucHelp = new GarmeDor.PrimaryProjects.ucPanel();
             this.pnlUseSecond = new System.Windows.Forms.Panel();
             this.lblUseSecond = new System.Windows.Forms.Label();
             this.pnlThirdCommand = new System.Windows.Forms.Panel();
@@ -382,30 +382,30 @@ namespace GarmeDor.ClipboardCompanion
             // 
             // pnlFourthCommand
             // 
-            this.pnlFourthCommand.Controls.Add(this.ucThird);
+            this.pnlFourthCommand.Controls.Add(this.ucHelp);
             this.pnlFourthCommand.Dock = System.Windows.Forms.DockStyle.Left;
             this.pnlFourthCommand.Location = new System.Drawing.Point(0, 0);
             this.pnlFourthCommand.Name = "pnlFourthCommand";
             this.pnlFourthCommand.Size = new System.Drawing.Size(61, 54);
             this.pnlFourthCommand.TabIndex = 6;
             // 
-            // ucThird
+            // ucHelp
             // 
-            this.ucThird.BackColor = System.Drawing.Color.Transparent;
-            this.ucThird.ButtonCaption = "Help";
-            this.ucThird.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ucThird.ForeColor = System.Drawing.Color.Gray;
-            this.ucThird.ImageIndexActive = 0;
-            this.ucThird.ImageIndexInactive = 1;
-            this.ucThird.Location = new System.Drawing.Point(0, 0);
-            this.ucThird.Name = "ucThird";
-            this.ucThird.Size = new System.Drawing.Size(60, 53);
-            this.ucThird.SizeX = 60;
-            this.ucThird.SizeY = 53;
-            this.ucThird.TabIndex = 8;
-            this.ucThird.ToolTip = "";
-            this.ucThird.MouseMovedOver += new GarmeDor.PrimaryProjects.ucPanel.FunctionToHandleMouseMovedOver(this.ucThird_MouseMovedOver);
-            this.ucThird.ClickedUp += new GarmeDor.PrimaryProjects.ucPanel.FunctionToHandle(this.ucThird_ClickedUp);
+            this.ucHelp.BackColor = System.Drawing.Color.Transparent;
+            this.ucHelp.ButtonCaption = "Help";
+            this.ucHelp.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ucHelp.ForeColor = System.Drawing.Color.Gray;
+            this.ucHelp.ImageIndexActive = 0;
+            this.ucHelp.ImageIndexInactive = 1;
+            this.ucHelp.Location = new System.Drawing.Point(0, 0);
+            this.ucHelp.Name = "ucHelp";
+            this.ucHelp.Size = new System.Drawing.Size(60, 53);
+            this.ucHelp.SizeX = 60;
+            this.ucHelp.SizeY = 53;
+            this.ucHelp.TabIndex = 8;
+            this.ucHelp.ToolTip = "";
+            this.ucHelp.MouseMovedOver += new GarmeDor.PrimaryProjects.ucPanel.FunctionToHandleMouseMovedOver(this.ucHelp_MouseMovedOver);
+            this.ucHelp.ClickedUp += new GarmeDor.PrimaryProjects.ucPanel.FunctionToHandle(this.ucHelp_ClickedUp);
             // 
             // pnlUseSecond
             // 
@@ -633,7 +633,7 @@ namespace GarmeDor.ClipboardCompanion
 
         }
 
-        private void ucThird_ClickedUp(object sender, EventArgs e, object extra)
+        private void ucHelp_ClickedUp(object sender, EventArgs e, object extra)
         {
             // Open the help file
             try
@@ -724,7 +724,7 @@ namespace GarmeDor.ClipboardCompanion
             ActivatePanel(_arrPanels, pnlUseContact);
         }
 
-        private void ucThird_MouseMovedOver(object sender, EventArgs e, object extra)
+        private void ucHelp_MouseMovedOver(object sender, EventArgs e, object extra)
         {
             ActivatePanel(_arrPanels, pnlUseThird);
         }

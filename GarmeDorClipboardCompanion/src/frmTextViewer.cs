@@ -94,7 +94,6 @@ namespace GarmeDor.ClipboardCompanion
             {
                 // Setting null keeps the old text in the box, because the box is only updated for
                 // a non-null value.
-                _sShowString = null;
                 _sShowString = value;
             
                 if (_sShowString != null)

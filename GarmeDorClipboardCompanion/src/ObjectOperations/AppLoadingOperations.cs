@@ -78,10 +78,10 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 						// The history list is replaced before loading, so earlier elements are
 						// dropped.
 						MainWindow.ClipboardRawHistoryElements	= new System.Collections.Generic.List<AppClipboardElement>();
-						int ii = MainWindow.LoadClipboardHistory(true, sCompletePath);
+						int iItemsLoaded = MainWindow.LoadClipboardHistory(true, sCompletePath);
 					   // The first row is selected and scrolled into view only when at least one
 					   // element was loaded; indexing an empty list would throw.
-					   if(ii>0)
+					   if(iItemsLoaded>0)
 					   {
 						   MainWindow.NextRowIntoView=0;
 						   MainWindow.LstViewHistory.Items[MainWindow.NextRowIntoView].Selected=true;
@@ -108,16 +108,16 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 
 				#endregion
 
-				#region "load the keyboard registrations"
-				string sKeyBoardPath = AppCurrentContext.GetInstance().File_Path_For_Clipboard_Listeners;
+				#region "load the listeners"
+				string sListenersPath = AppCurrentContext.GetInstance().File_Path_For_Clipboard_Listeners;
 				try
 				{
-					if(File.Exists(sKeyBoardPath) || File.Exists(sKeyBoardPath+ "_BAK"))
+					if(File.Exists(sListenersPath) || File.Exists(sListenersPath+ "_BAK"))
 					{
 						AppClipboardSerializationOperations SerializationOps	= new AppClipboardSerializationOperations();
 						System.Collections.ArrayList	objRegister;
 						// A false result with error number 0 is treated as nothing to report.
-						if(SerializationOps.DeserializeClipboardListeners(out objRegister, sKeyBoardPath) == false)
+						if(SerializationOps.DeserializeClipboardListeners(out objRegister, sListenersPath) == false)
 						{
 							if(SerializationOps.error.ErrorNumber != 0)
 							{

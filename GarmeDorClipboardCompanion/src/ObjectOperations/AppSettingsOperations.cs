@@ -194,9 +194,9 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 				StringBuilder sbApplicationSettings = nOps.BuildApplicationSettings();
 				AppFileOperations nFileOps = new AppFileOperations();
 				string workingFolder = AppPrimaryCurrentContext.GetInstance().WorkingFolder;
-				string appSsettingsFile = AppDefs.APPLICATION_SETTINGS_FILE;
-				string appSsettingsFilePath = Path.Combine(workingFolder,appSsettingsFile);
-				bool created = nFileOps.CreateTextFile(appSsettingsFilePath,sbApplicationSettings.ToString());
+				string appSettingsFile = AppDefs.APPLICATION_SETTINGS_FILE;
+				string appSettingsFilePath = Path.Combine(workingFolder,appSettingsFile);
+				bool created = nFileOps.CreateTextFile(appSettingsFilePath,sbApplicationSettings.ToString());
 				if(created == false)
 				{
 					if(nFileOps.Error.ErrorNumber != 0)

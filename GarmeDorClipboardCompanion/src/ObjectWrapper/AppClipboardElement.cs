@@ -100,7 +100,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectWrapper
             // the field is typed as object.
             _objDataElementBase64 = info.GetString("DATAELEMENTB64");
             _iDataElementLength = info.GetInt32("DATAELEMENTLENGTH");
-            _dtDateCreated = (DateTime) info.GetDateTime("DATECREATED");
+            _dtDateCreated = info.GetDateTime("DATECREATED");
             _sUserDescription = info.GetString("USERDESCR");
             _sUserKey = info.GetString("USERKEY");
             _sFormats = (string[]) info.GetValue("FORMATS", typeof(object));

@@ -28,8 +28,8 @@ namespace GarmeDor.ClipboardCompanion.UserControls
         public ucClipboardElement()
         {
             InitializeComponent();
-            _clrGradientColor = Color.LightSkyBlue;
-            _clrGradientContentColor = Color.White;
+            _clrGradientColor = AppDefs.COLORS_NORMAL_CLIPBOARD_ELEMENT_GRADIENT_MARGIN;
+            _clrGradientContentColor = AppDefs.COLORS_NORMAL_CLIPBOARD_ELEMENT_GRADIENT_INNER_CONTENT;
         }
 
         public override bool Equals(object obj)
@@ -151,8 +151,7 @@ namespace GarmeDor.ClipboardCompanion.UserControls
                         Image image = null;
                         if (_appClipboardElement.DataElement != null)
                         {
-                            Bitmap b2 = (Bitmap) _appClipboardElement.DataElement;
-                            image = b2;
+                            image = (Bitmap) _appClipboardElement.DataElement;
                         }
                         else //Read from disk
                         {
@@ -275,8 +274,7 @@ namespace GarmeDor.ClipboardCompanion.UserControls
                             String[] sFiles = (String[]) _appClipboardElement.DataElement;
                             for (int k = 0; k < sFiles.Length; k++)
                             {
-                                string sFile = sFiles[k];
-                                sb.Append(sFile);
+                                sb.Append(sFiles[k]);
                                 sb.Append(AppPrimaryDefs.NEWLINE);
                             }
                             lblText.Visible = true;
