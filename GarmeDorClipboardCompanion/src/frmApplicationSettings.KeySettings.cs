@@ -312,11 +312,11 @@ namespace GarmeDor.ClipboardCompanion
                     string combinedPath = System.IO.Path.Combine(filePath, fileNameKeySettings);
 
                     AppFileOperations file = new AppFileOperations();
-                    Boolean resultKeySetttings = file.CreateTextFile(combinedPath, content);
+                    Boolean resultKeySettings = file.CreateTextFile(combinedPath, content);
                     // A false result is collected into the error texts instead of being thrown.
                     // This lets the single warning below report it in the same way as an
                     // exception.
-                    if (!resultKeySetttings)
+                    if (!resultKeySettings)
                     {
                         resultError = resultError + "KEBOARD SETTINGS because: " + file.Error.ErrorDetails + AppDefs.NEWLINE;
 
@@ -370,8 +370,8 @@ namespace GarmeDor.ClipboardCompanion
         {
             // Builds the text with a '+' after each modifier slot and then removes the gaps. With
             // both modifiers, "CTRL" + "+" + "SHIFT" + "+" + "C" gives "CTRL+SHIFT+C".
-            string part1 = isCtrl ? "CTRL" : string.Empty;
-            string part2 = isShift ? "SHIFT" : string.Empty;
+            string part1 = isCtrl ? AppDefs.KEY_DEFINITIONS_CTRL_IN_SETTINGS : string.Empty;
+            string part2 = isShift ? AppDefs.KEY_DEFINITIONS_SHIFT_IN_SETTINGS : string.Empty;
             string part3 = StringFromKey(theKey);
 
             string kb1 = part1 + "+" + part2 + "+" + part3;
@@ -382,9 +382,7 @@ namespace GarmeDor.ClipboardCompanion
                 kb1 = kb1.Replace("++", "+");
 
             // TrimStart removes every leading '+', not just one. Only Shift gives "+SHIFT+C",
-            // which becomes "SHIFT+C", and no modifiers gives "++C", which becomes "C". The second
-            // call therefore finds nothing left to trim.
-            kb1 = kb1.TrimStart("+".ToCharArray());
+            // which becomes "SHIFT+C", and no modifiers gives "++C", which becomes "C".
             kb1 = kb1.TrimStart("+".ToCharArray());
             return kb1;
         }

@@ -283,9 +283,7 @@ namespace GarmeDor.ClipboardCompanion
 
                 // The help text is set in code, so editing it in the designer has no effect once
                 // this line runs.
-                string myHoveringInactiveText = "Check the check box above to enable the application to listen for keys even if another application is active. Uncheck the above check box to disable listening for keys. Control of the current application will be done in the normal way.";
-
-                this.lblEnablingKeyListener.Text = myHoveringInactiveText;
+                this.lblEnablingKeyListener.Text = "Check the check box above to enable the application to listen for keys even if another application is active. Uncheck the above check box to disable listening for keys. Control of the current application will be done in the normal way.";
 
                 //CLIPBOARD HISTORY BROWSE WITH ADD
                 this.chkClipboardHistoryBrowseWithAdd.Checked = AppCurrentContext.GetInstance().Clipboard_History_Browse_With_Add;
