@@ -168,12 +168,9 @@ namespace GarmeDor.ClipboardCompanion
           if (objt != null)
           {
             string s1 = string.Empty;
-            string s2 = string.Empty;
             if (objt.Object1 != null)
               s1 = objt.Object1.ToString();
-            if (element.ClipboardText != null)
-              s2 = element.ClipboardText.ToString();
-            // Only the HTML from Object1 is shown. s2 is computed but not displayed.
+            // Only the HTML from Object1 is shown.
             sub2Text = s1 == null ? string.Empty : s1;
             imageIndex = 27; // Add the Html? image icon
           }

@@ -66,14 +66,12 @@ namespace GarmeDor.ClipboardCompanion
                     AppGenericObject genericObj = (AppGenericObject)myClipElement.DataElement;
                     if (genericObj != null)
                     {
-                        string genericTxtData1 = string.Empty;
-                        string genericTxtData2 = string.Empty;
+                        string genericTxtData = string.Empty;
 
-                        if (genericObj.Object1 != null) genericTxtData1 = genericObj.Object1.ToString();
-                        if (myClipElement.ClipboardText != null) genericTxtData2 = myClipElement.ClipboardText.ToString();
+                        if (genericObj.Object1 != null) genericTxtData = genericObj.Object1.ToString();
 
-                        txtTextInfoSize.Text = genericTxtData1.Length.ToString() + " characters";
-                        txtElementData = genericTxtData1;
+                        txtTextInfoSize.Text = genericTxtData.Length.ToString() + " characters";
+                        txtElementData = genericTxtData;
                     }
                 }
                 // Handle Textboxes

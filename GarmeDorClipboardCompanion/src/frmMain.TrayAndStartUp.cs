@@ -17,7 +17,7 @@ namespace GarmeDor.ClipboardCompanion
 	public partial class frmMain : AppGeneralForm
 	{
 
-		#region Range 00 Windows Form Handler
+		#region Range Windows Form Handler
 
         /// <summary>
         /// Minimize the aplpication when the user clicks on the minimize button of the form
