@@ -89,7 +89,6 @@ namespace GarmeDor.ClipboardCompanion
                                     // clipboardInfo.Run for each change, and the previous thread
                                     // reference is simply replaced.
                                     PopulateCurrentStateOfClipboard();
-                                    clipboardThread = null;
                                     //Start the Thread here
                                     clipboardThread = new Thread(new ThreadStart(this.clipboardInfo.Run));
                                     clipboardThread.IsBackground = true;
@@ -106,7 +105,6 @@ namespace GarmeDor.ClipboardCompanion
                                     try
                                     {
                                         PopulateCurrentStateOfClipboard();
-                                        clipboardThread = null;
                                         //Start the Thread here
                                         clipboardThread = new Thread(new ThreadStart(this.clipboardInfo.Run));
                                         clipboardThread.IsBackground = true;
@@ -304,7 +302,6 @@ namespace GarmeDor.ClipboardCompanion
 
                 //Simulate a clipboard change so that we add the current state of the clipboard
                 PopulateCurrentStateOfClipboard();
-                clipboardInfo = null;
                 //Start the Listening Thread
                 clipboardInfo = new AppClipboardQueryAsync(this);
                 // The reader gets the form's window handle and a read interval of 1.

@@ -810,12 +810,12 @@ namespace GarmeDor.ClipboardCompanion
 							} // if
 						} // foreach
 
-						AppClipboardElement clipElementNew = new AppClipboardElement();
-						string[] arData = null;
+						AppClipboardElement clipElementNew;
 
-						// The joined text becomes a new clip; the selected clips are kept.
+						// The joined text becomes a new clip, with no formats; the selected clips
+						// are kept.
 						AppClipboardOperations.BuildTextObject(
-							text_.ToString(), out clipElementNew, arData);
+							text_.ToString(), out clipElementNew, null);
 
 						GetClipboardElement(clipElementNew);
 

@@ -45,8 +45,6 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
                 // data readable.
                 this._iData = null;
 
-                this.error = null;
-
                 // creation of new instance to Run app error.
                 this.error = new PrimaryProjects.AppError();
 

@@ -37,8 +37,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 		{
 			try
 			{
-				AppSettingsOperations	nOps = new AppSettingsOperations();
-				StringBuilder sbNormalSettings = nOps.BuildNormalSettings();
+				StringBuilder sbNormalSettings = this.BuildNormalSettings();
 				AppFileOperations nFileOps = new AppFileOperations();
 				string workingFolder = AppPrimaryCurrentContext.GetInstance().WorkingFolder;
 				string normalFile = AppDefs.NORMAL_SETTINGS_FILE;
@@ -141,8 +140,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 		{
 			try
 			{
-				AppSettingsOperations	nOps = new AppSettingsOperations();
-				StringBuilder sbAudioSettings = nOps.BuildAudioSettings();
+				StringBuilder sbAudioSettings = this.BuildAudioSettings();
 				AppFileOperations nFileOps = new AppFileOperations();
 				string workingFolder = AppPrimaryCurrentContext.GetInstance().WorkingFolder;
 				string audioFile = AppDefs.AUDIO_SETTINGS_FILE;
@@ -190,8 +188,7 @@ namespace GarmeDor.ClipboardCompanion.ObjectOperations
 		{
 			try
 			{
-				AppSettingsOperations	nOps = new AppSettingsOperations();
-				StringBuilder sbApplicationSettings = nOps.BuildApplicationSettings();
+				StringBuilder sbApplicationSettings = this.BuildApplicationSettings();
 				AppFileOperations nFileOps = new AppFileOperations();
 				string workingFolder = AppPrimaryCurrentContext.GetInstance().WorkingFolder;
 				string appSettingsFile = AppDefs.APPLICATION_SETTINGS_FILE;
